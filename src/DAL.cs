@@ -105,7 +105,7 @@ namespace OracleProfiler
 			return ret;
 		}
 
-		public static DataSet Esegui(string DataSource, string Username, string Password, string sql, OracleParameter[] par)
+		public static DataSet Esegui(string DataSource, string Username, string Password, string sql, params OracleParameter[] par)
 		{
 			DataSet ret = null;
 			DAL dal = new DAL(DataSource, Username, Password);
@@ -262,9 +262,7 @@ namespace OracleProfiler
 			if (valido)
 			{
 				DataTable dtResult = ret.Tables[0];
-				// The loop stops before index 0, so a byte[] column in the first position keeps
-				// its data.
-				for (int colIndex = dtResult.Columns.Count - 1; colIndex > 0; colIndex--)
+				for (int colIndex = dtResult.Columns.Count - 1; colIndex >= 0; colIndex--)
 				{
 					DataColumn dc = dtResult.Columns[colIndex];
 					if (dc.DataType == typeof(byte[]))

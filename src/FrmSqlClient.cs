@@ -109,14 +109,14 @@ namespace OracleProfiler
                     grigliaDati.DataSource = null;
                     // The statement type picks the path: Insert, Update and Delete go through a
                     // confirmed transaction, everything else through a plain call.
-                    Code.Parser.TipoQuery tq = Code.Parser.GetTipoQuery(bloccoCmd);
+                    Parser.TipoQuery tq = Parser.GetTipoQuery(bloccoCmd);
 
                     switch (tq)
                     {
-                        case Code.Parser.TipoQuery.Select:
-                        case Code.Parser.TipoQuery.DDL:
-                        case Code.Parser.TipoQuery.Script:
-                        case Code.Parser.TipoQuery.Sconosciuta:
+                        case Parser.TipoQuery.Select:
+                        case Parser.TipoQuery.DDL:
+                        case Parser.TipoQuery.Script:
+                        case Parser.TipoQuery.Sconosciuta:
                             ret = DAL.Esegui(this.DataSource, this.Username, this.Password, bloccoCmd);
                             bool p = true;
                             if (DAL.Valid(ret, p))
@@ -135,9 +135,9 @@ namespace OracleProfiler
                                 lblstatus.Text = "Execute command completed.";
                             }
                             break;
-                        case Code.Parser.TipoQuery.Insert:
-                        case Code.Parser.TipoQuery.Update:
-                        case Code.Parser.TipoQuery.Delete:
+                        case Parser.TipoQuery.Insert:
+                        case Parser.TipoQuery.Update:
+                        case Parser.TipoQuery.Delete:
                             // DAL calls confirm with the affected row count before ending the
                             // transaction; -1 back means the user chose rollback.
                             int nrec = DAL.EseguiTransaction(this.DataSource, this.Username, this.Password, bloccoCmd, null, this.confirm);

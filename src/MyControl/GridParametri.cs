@@ -423,7 +423,7 @@ namespace OracleProfiler.MyControl
         private static bool CercaTipo(string tipo, string[] tipAr, bool ret)
         {
             foreach (string t in tipAr)
-                if (OracleProfiler.Types.Parser.Uguale(tipo, t))
+                if (Parser.Uguale(tipo, t))
                 {
                     ret = true;
                     break;
