@@ -617,7 +617,7 @@ namespace OracleProfiler
         /// <param name="frm"></param>
         /// <param name="tipo"></param>
         /// <returns></returns>
-        private static DataTable GetArgsJob(FrmEditJob frm, out string tipo)
+        internal static DataTable GetArgsJob(FrmEditJob frm, out string tipo)
         {
             DataTable tbArgs = null;
             string type = frm.Type;
