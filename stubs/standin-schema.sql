@@ -1,0 +1,382 @@
+-- Stand-in for an Oracle server: makes one SQLite file with the dictionary tables the
+-- program's SQL reads (columns as that SQL uses them) plus the stand-in's own two tables.
+--
+--   sqlite3 "$ORACLEPROFILER_DB_DIR/XE.db" < stubs/standin-schema.sql
+--
+-- The file name (without .db) is the TNS alias, or the SERVICE_NAME / SID of a host login.
+-- Everything is empty but DUAL and V$VERSION: whoever runs the program fills the tables.
+-- Dates (DATE and TIMESTAMP columns) are text in the one format 'YYYY-MM-DD HH:MM:SS'
+-- (local time, e.g. '2024-05-31 14:05:00'), the format of datetime('now','localtime');
+-- bound DateTime values and sysdate use the same format, so they compare as text.
+-- Names ending in # are columns too, quoted here ("PROGRAM_LINE#").
+--
+-- Stand-in tables:
+--   STANDIN_BLOCKS      each PL/SQL block the program ran (BEGIN/DECLARE), with the bound
+--                       values as name=value lines; nothing else is done with a block.
+--   STANDIN_PROCEDURES  one row per stored procedure: a call runs SELECT_SQL with its IN and
+--                       IN OUT values bound by name (:NAME); the rows are the call's result and
+--                       each OUT / IN OUT parameter takes the same-named column of the first row.
+--                       PACKAGE_NAME is NULL for a stand-alone procedure. Describe the parameters
+--                       in ALL_ARGUMENTS as in Oracle.
+
+PRAGMA foreign_keys = OFF;
+BEGIN;
+
+-- Oracle's one-row table
+CREATE TABLE DUAL (DUMMY TEXT);
+INSERT INTO DUAL (DUMMY) VALUES ('X');
+
+CREATE TABLE "V$VERSION" (BANNER TEXT);
+INSERT INTO "V$VERSION" (BANNER) VALUES ('SQLite stand-in for an Oracle server');
+
+-- Statements the server ran, read by the Profiler's trace
+CREATE TABLE "V$SQLAREA" (
+    SQL_TEXT TEXT,
+    SQL_FULLTEXT TEXT,
+    ADDRESS TEXT,
+    HASH_VALUE INTEGER,
+    PARSING_SCHEMA_NAME TEXT,
+    MODULE TEXT,
+    EXECUTIONS INTEGER,
+    ELAPSED_TIME REAL,               -- microseconds, all executions (REAL: divides as in Oracle)
+    LAST_ACTIVE_TIME DATE,
+    PROGRAM_ID INTEGER,              -- ALL_OBJECTS.OBJECT_ID of the calling unit, 0 if none
+    "PROGRAM_LINE#" INTEGER
+);
+
+CREATE TABLE "V$SQL_BIND_CAPTURE" (
+    ADDRESS TEXT,
+    HASH_VALUE INTEGER,
+    NAME TEXT,                       -- e.g. ':B1'
+    "POSITION" INTEGER,
+    VALUE_STRING TEXT,
+    LAST_CAPTURED DATE
+);
+
+CREATE TABLE "V$OPEN_CURSOR" (
+    SADDR TEXT,
+    SID INTEGER,
+    USER_NAME TEXT,
+    ADDRESS TEXT,
+    HASH_VALUE INTEGER,
+    SQL_TEXT TEXT
+);
+
+CREATE TABLE "V$SESSION" (
+    SADDR TEXT,
+    SID INTEGER,
+    "SERIAL#" INTEGER,
+    USERNAME TEXT,
+    STATUS TEXT,
+    OSUSER TEXT,
+    MACHINE TEXT,
+    PROGRAM TEXT,
+    MODULE TEXT,
+    SQL_HASH_VALUE INTEGER,
+    PREV_HASH_VALUE INTEGER,
+    LOGON_TIME DATE
+);
+
+-- Schemas and their objects (object explorer)
+CREATE TABLE ALL_USERS (
+    USERNAME TEXT,
+    USER_ID INTEGER,
+    CREATED DATE
+);
+
+CREATE TABLE ALL_OBJECTS (
+    OWNER TEXT,
+    OBJECT_NAME TEXT,
+    SUBOBJECT_NAME TEXT,
+    OBJECT_ID INTEGER,
+    DATA_OBJECT_ID INTEGER,
+    OBJECT_TYPE TEXT,                -- TABLE, VIEW, PROCEDURE, FUNCTION, PACKAGE, PACKAGE BODY, ...
+    CREATED DATE,
+    LAST_DDL_TIME DATE,
+    "TIMESTAMP" TEXT,
+    STATUS TEXT,                     -- VALID / INVALID
+    TEMPORARY TEXT,
+    GENERATED TEXT,
+    SECONDARY TEXT
+);
+
+CREATE TABLE ALL_TABLES (
+    OWNER TEXT,
+    TABLE_NAME TEXT,
+    TABLESPACE_NAME TEXT,
+    CLUSTER_NAME TEXT,
+    IOT_TYPE TEXT,
+    NUM_ROWS INTEGER,
+    LAST_ANALYZED DATE,
+    PARTITIONED TEXT,                -- YES / NO
+    TEMPORARY TEXT,                  -- Y / N
+    NESTED TEXT,
+    BUFFER_POOL TEXT,
+    DROPPED TEXT
+);
+
+CREATE TABLE ALL_TAB_COLUMNS (
+    OWNER TEXT,
+    TABLE_NAME TEXT,
+    COLUMN_NAME TEXT,
+    DATA_TYPE TEXT,
+    DATA_LENGTH INTEGER,
+    DATA_PRECISION INTEGER,
+    DATA_SCALE INTEGER,
+    NULLABLE TEXT,                   -- Y / N
+    COLUMN_ID INTEGER
+);
+
+CREATE TABLE ALL_SOURCE (
+    OWNER TEXT,
+    NAME TEXT,
+    TYPE TEXT,                       -- PROCEDURE, FUNCTION, PACKAGE, PACKAGE BODY, TRIGGER, ...
+    LINE INTEGER,
+    TEXT TEXT
+);
+
+CREATE TABLE ALL_CONSTRAINTS (
+    OWNER TEXT,
+    CONSTRAINT_NAME TEXT,
+    CONSTRAINT_TYPE TEXT,            -- P, U, R, C
+    TABLE_NAME TEXT,
+    STATUS TEXT
+);
+
+CREATE TABLE ALL_CONS_COLUMNS (
+    OWNER TEXT,
+    CONSTRAINT_NAME TEXT,
+    TABLE_NAME TEXT,
+    COLUMN_NAME TEXT,
+    "POSITION" INTEGER
+);
+
+CREATE TABLE ALL_INDEXES (
+    OWNER TEXT,
+    INDEX_NAME TEXT,
+    INDEX_TYPE TEXT,
+    TABLE_OWNER TEXT,
+    TABLE_NAME TEXT,
+    UNIQUENESS TEXT,                 -- UNIQUE / NONUNIQUE
+    STATUS TEXT
+);
+
+CREATE TABLE ALL_IND_COLUMNS (
+    INDEX_OWNER TEXT,
+    INDEX_NAME TEXT,
+    TABLE_OWNER TEXT,
+    TABLE_NAME TEXT,
+    COLUMN_NAME TEXT,
+    COLUMN_POSITION INTEGER,
+    DESCEND TEXT
+);
+
+-- Parameters of procedures and functions, as in Oracle (POSITION 0 is a function's result)
+CREATE TABLE ALL_ARGUMENTS (
+    OWNER TEXT,
+    OBJECT_NAME TEXT,
+    PACKAGE_NAME TEXT,
+    OBJECT_ID INTEGER,
+    ARGUMENT_NAME TEXT,
+    "POSITION" INTEGER,
+    SEQUENCE INTEGER,
+    DATA_TYPE TEXT,                  -- VARCHAR2, NUMBER, DATE, REF CURSOR, ...
+    IN_OUT TEXT,                     -- IN, OUT, IN/OUT
+    DATA_LENGTH INTEGER,
+    DATA_PRECISION INTEGER,
+    DATA_SCALE INTEGER
+);
+
+CREATE TABLE ALL_SEQUENCES (
+    SEQUENCE_OWNER TEXT,
+    SEQUENCE_NAME TEXT,
+    MIN_VALUE NUMERIC,
+    MAX_VALUE NUMERIC,
+    INCREMENT_BY INTEGER,
+    CYCLE_FLAG TEXT,
+    ORDER_FLAG TEXT,
+    CACHE_SIZE INTEGER,
+    LAST_NUMBER INTEGER
+);
+
+CREATE TABLE ALL_TRIGGERS (
+    OWNER TEXT,
+    TRIGGER_NAME TEXT,
+    TRIGGER_TYPE TEXT,
+    TRIGGERING_EVENT TEXT,
+    TABLE_OWNER TEXT,
+    TABLE_NAME TEXT,
+    STATUS TEXT
+);
+
+CREATE TABLE ALL_SYNONYMS (
+    OWNER TEXT,                      -- PUBLIC for public synonyms
+    SYNONYM_NAME TEXT,
+    TABLE_OWNER TEXT,
+    TABLE_NAME TEXT,
+    DB_LINK TEXT
+);
+
+CREATE TABLE ALL_DB_LINKS (
+    OWNER TEXT,
+    DB_LINK TEXT,
+    USERNAME TEXT,
+    HOST TEXT,
+    CREATED DATE
+);
+
+-- Scheduler (JOB Manager)
+CREATE TABLE ALL_SCHEDULER_JOBS (
+    OWNER TEXT,
+    JOB_NAME TEXT,
+    JOB_SUBNAME TEXT,
+    JOB_CREATOR TEXT,
+    CLIENT_ID TEXT,
+    GLOBAL_UID TEXT,
+    PROGRAM_OWNER TEXT,
+    PROGRAM_NAME TEXT,
+    JOB_TYPE TEXT,                   -- PLSQL_BLOCK, STORED_PROCEDURE, EXECUTABLE, NULL for a program
+    JOB_ACTION TEXT,
+    NUMBER_OF_ARGUMENTS INTEGER,
+    SCHEDULE_OWNER TEXT,
+    SCHEDULE_NAME TEXT,
+    SCHEDULE_TYPE TEXT,              -- CALENDAR, NAMED, WINDOW, ...
+    START_DATE TIMESTAMP,
+    REPEAT_INTERVAL TEXT,
+    EVENT_QUEUE_OWNER TEXT,
+    EVENT_QUEUE_NAME TEXT,
+    EVENT_QUEUE_AGENT TEXT,
+    EVENT_CONDITION TEXT,
+    EVENT_RULE TEXT,
+    END_DATE TIMESTAMP,
+    JOB_CLASS TEXT,
+    ENABLED TEXT,                    -- TRUE / FALSE
+    AUTO_DROP TEXT,
+    RESTARTABLE TEXT,
+    STATE TEXT,                      -- SCHEDULED, RUNNING, DISABLED, ...
+    JOB_PRIORITY INTEGER,
+    RUN_COUNT INTEGER,
+    MAX_RUNS INTEGER,
+    FAILURE_COUNT INTEGER,
+    MAX_FAILURES INTEGER,
+    RETRY_COUNT INTEGER,
+    LAST_START_DATE TIMESTAMP,
+    LAST_RUN_DURATION TEXT,          -- an interval, as text
+    NEXT_RUN_DATE TIMESTAMP,
+    SCHEDULE_LIMIT TEXT,
+    MAX_RUN_DURATION TEXT,
+    LOGGING_LEVEL TEXT,
+    STOP_ON_WINDOW_CLOSE TEXT,
+    INSTANCE_STICKINESS TEXT,
+    RAISE_EVENTS TEXT,
+    SYSTEM TEXT,
+    JOB_WEIGHT INTEGER,
+    NLS_ENV TEXT,
+    SOURCE TEXT,
+    DESTINATION TEXT,
+    COMMENTS TEXT,
+    FLAGS INTEGER
+);
+
+CREATE TABLE ALL_SCHEDULER_SCHEDULES (
+    OWNER TEXT,
+    SCHEDULE_NAME TEXT,
+    SCHEDULE_TYPE TEXT,
+    START_DATE TIMESTAMP,
+    REPEAT_INTERVAL TEXT,
+    EVENT_QUEUE_OWNER TEXT,
+    EVENT_QUEUE_NAME TEXT,
+    EVENT_QUEUE_AGENT TEXT,
+    EVENT_CONDITION TEXT,
+    END_DATE TIMESTAMP,
+    COMMENTS TEXT
+);
+
+CREATE TABLE ALL_SCHEDULER_PROGRAMS (
+    OWNER TEXT,
+    PROGRAM_NAME TEXT,
+    PROGRAM_TYPE TEXT,
+    PROGRAM_ACTION TEXT,
+    NUMBER_OF_ARGUMENTS INTEGER,
+    ENABLED TEXT,
+    DETACHED TEXT,
+    COMMENTS TEXT
+);
+
+CREATE TABLE ALL_SCHEDULER_RUNNING_JOBS (
+    OWNER TEXT,
+    JOB_NAME TEXT,
+    JOB_SUBNAME TEXT,
+    SESSION_ID INTEGER,
+    ELAPSED_TIME TEXT
+);
+
+CREATE TABLE ALL_SCHEDULER_JOB_CLASSES (
+    JOB_CLASS_NAME TEXT,
+    RESOURCE_CONSUMER_GROUP TEXT,
+    SERVICE TEXT,
+    LOGGING_LEVEL TEXT,
+    LOG_HISTORY INTEGER,
+    COMMENTS TEXT
+);
+
+CREATE TABLE ALL_SCHEDULER_JOB_ARGS (
+    OWNER TEXT,
+    JOB_NAME TEXT,
+    ARGUMENT_NAME TEXT,
+    ARGUMENT_POSITION INTEGER,
+    ARGUMENT_TYPE TEXT,
+    VALUE TEXT,
+    OUT_ARGUMENT TEXT                -- TRUE / FALSE
+);
+
+CREATE TABLE ALL_SCHEDULER_JOB_RUN_DETAILS (
+    LOG_ID INTEGER,
+    LOG_DATE TIMESTAMP,
+    OWNER TEXT,
+    JOB_NAME TEXT,
+    JOB_SUBNAME TEXT,
+    STATUS TEXT,                     -- SUCCEEDED, FAILED, STOPPED
+    "ERROR#" INTEGER,
+    REQ_START_DATE TIMESTAMP,
+    ACTUAL_START_DATE TIMESTAMP,
+    RUN_DURATION TEXT,               -- an interval, as text
+    ADDITIONAL_INFO TEXT
+);
+
+CREATE TABLE ALL_SCHEDULER_PROGRAM_ARGS (
+    OWNER TEXT,
+    PROGRAM_NAME TEXT,
+    ARGUMENT_NAME TEXT,
+    ARGUMENT_POSITION INTEGER,
+    ARGUMENT_TYPE TEXT,
+    DEFAULT_VALUE TEXT,
+    OUT_ARGUMENT TEXT                -- TRUE / FALSE
+);
+
+CREATE TABLE ALL_SCHEDULER_WINDOWS (
+    WINDOW_NAME TEXT,
+    RESOURCE_PLAN TEXT,
+    START_DATE TIMESTAMP,
+    REPEAT_INTERVAL TEXT,
+    END_DATE TIMESTAMP,
+    ENABLED TEXT,
+    COMMENTS TEXT
+);
+
+-- The stand-in's own tables (see the header)
+CREATE TABLE STANDIN_BLOCKS (
+    ID INTEGER PRIMARY KEY,
+    TESTO TEXT,                      -- the block as the program sent it
+    VALORI TEXT,                     -- bound values, one NAME=value line each (NULL as empty)
+    DATA DATE                        -- when it ran
+);
+
+CREATE TABLE STANDIN_PROCEDURES (
+    OWNER TEXT,
+    PACKAGE_NAME TEXT,
+    OBJECT_NAME TEXT,
+    SELECT_SQL TEXT
+);
+
+COMMIT;
