@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using OracleProfiler.Dialog;
@@ -13,6 +14,14 @@ namespace OracleProfiler.Tests
     public class StartTests
     {
         private const string KEY_LOGIN = "login";
+
+        [Fact]
+        public void AboutAggiornamentoConVersioneESeriale()
+        {
+            string args = (string)typeof(SiteWeb).GetMethod("GetArgsVerificaUpdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal("?ver=1+0+0+" + Convert.ToInt32(WMI.GetSerialNumberHD("c"), 16), args);
+            Assert.NotEqual("None", WMI.GetSerialNumberHD("c"));
+        }
 
         [Fact]
         public void SelezioneSceglieLoStrumento()
@@ -30,10 +39,10 @@ namespace OracleProfiler.Tests
         public void LoginTnsHostSidServiceNameSalvataECancellata()
         {
             string db = StandIn.Crea("LOGINDB");
-            foreach (string nome in RegistryHelper.GetValues(KEY_LOGIN).Keys)
-                RegistryHelper.DelValue(KEY_LOGIN, nome);
+            List<string> prima = new List<string>(RegistryHelper.GetValues(KEY_LOGIN).Keys);
+            string user = "u" + DateTime.Now.Ticks;
 
-            FrmLogin frm = Login(db, "", "", "", false, "scott", "tiger");
+            FrmLogin frm = Login(db, "", "", "", false, user, "tiger");
             frm.Connetti();
             Assert.Equal(db, frm.DataSource);
             Assert.Equal("tiger", frm.Password);
@@ -41,21 +50,25 @@ namespace OracleProfiler.Tests
             // host, porta e servizio come SID e come Service Name raggiungono lo stesso database
             foreach (bool sid in new[] { true, false })
             {
-                frm = Login("", "localhost", "1521", db, sid, "scott", "tiger");
+                frm = Login("", "localhost", "1521", db, sid, user, "tiger");
                 frm.Connetti();
                 Assert.Contains(sid ? "(SID=" + db + ")" : "(SERVICE_NAME=" + db + ")", frm.DataSource);
             }
 
             // il login salvato torna con la sua password, la cancellazione lo toglie
-            Assert.Equal(2, RegistryHelper.GetValues(KEY_LOGIN).Count);
+            List<string> nuovi = new List<string>(RegistryHelper.GetValues(KEY_LOGIN).Keys);
+            nuovi.RemoveAll(prima.Contains);
+            Assert.Equal(2, nuovi.Count);
             LoginManager lm = new LoginManager();
-            string primo = new System.Collections.Generic.List<string>(RegistryHelper.GetValues(KEY_LOGIN).Keys)[0];
-            DatiLogin salvato = XMLUtil<DatiLogin>.Deserializza(RegistryHelper.GetValues(KEY_LOGIN)[primo]);
-            FrmLogin nuovo = new FrmLogin();
-            nuovo.VisualizzaLogin(salvato);
-            Assert.Equal("tiger", nuovo.Controls["txtPassword"].Text);
-            typeof(LoginManager).GetMethod("frm_onDeleteItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lm, new object[] { primo });
-            Assert.False(RegistryHelper.GetValues(KEY_LOGIN).ContainsKey(primo));
+            foreach (string nome in nuovi)
+            {
+                DatiLogin salvato = XMLUtil<DatiLogin>.Deserializza(RegistryHelper.GetValues(KEY_LOGIN)[nome]);
+                FrmLogin nuovo = new FrmLogin();
+                nuovo.VisualizzaLogin(salvato);
+                Assert.Equal("tiger", nuovo.Controls["txtPassword"].Text);
+                typeof(LoginManager).GetMethod("frm_onDeleteItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lm, new object[] { nome });
+                Assert.False(RegistryHelper.GetValues(KEY_LOGIN).ContainsKey(nome));
+            }
         }
 
         [Fact]
