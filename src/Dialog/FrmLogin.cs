@@ -24,11 +24,11 @@ namespace OracleProfiler.Dialog
             try
             {
                 Connetti();
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 // la maschera resta aperta per correggere i dati
-                this.DialogResult = DialogResult.None;
                 Log.VisualizzaErrore("FrmLogin::cmdOK_Click", ex.Message);
             }
         }
