@@ -208,8 +208,8 @@ namespace OracleProfiler
             // splitMain.Panel1
             // 
             this.splitMain.Panel1.Controls.Add(this.grdFiltri);
-            this.splitMain.Panel1.Controls.Add(this.txtSchemi);
             this.splitMain.Panel1.Controls.Add(this.lblSchemi);
+            this.splitMain.Panel1.Controls.Add(this.txtSchemi);
             // 
             // splitMain.Panel2
             // 
@@ -233,7 +233,6 @@ namespace OracleProfiler
             this.grdFiltri.RowHeadersVisible = false;
             this.grdFiltri.Size = new System.Drawing.Size(260, 376);
             this.grdFiltri.TabIndex = 0;
-            this.grdFiltri.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdFiltri_CellValueChanged);
             this.grdFiltri.CurrentCellDirtyStateChanged += new System.EventHandler(this.grdFiltri_CurrentCellDirtyStateChanged);
             // 
             // colCampo
@@ -262,19 +261,19 @@ namespace OracleProfiler
             // lblSchemi
             // 
             this.lblSchemi.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lblSchemi.Location = new System.Drawing.Point(0, 376);
+            this.lblSchemi.Location = new System.Drawing.Point(0, 358);
             this.lblSchemi.Name = "lblSchemi";
             this.lblSchemi.Size = new System.Drawing.Size(260, 18);
-            this.lblSchemi.TabIndex = 1;
+            this.lblSchemi.TabIndex = 2;
             this.lblSchemi.Text = "Excluded schemas (comma separated):";
             // 
             // txtSchemi
             // 
             this.txtSchemi.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.txtSchemi.Location = new System.Drawing.Point(0, 394);
+            this.txtSchemi.Location = new System.Drawing.Point(0, 376);
             this.txtSchemi.Name = "txtSchemi";
             this.txtSchemi.Size = new System.Drawing.Size(260, 20);
-            this.txtSchemi.TabIndex = 2;
+            this.txtSchemi.TabIndex = 1;
             // 
             // splitTrace
             // 

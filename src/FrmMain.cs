@@ -16,7 +16,6 @@ namespace OracleProfiler
         private string Username;
         private string Password;
 
-        private TraceSQLField filtri = new TraceSQLField();
         private AuditElementCollection audit = new AuditElementCollection();
         private DateTime dataInizio;
         private DataTable tbTrace;
@@ -105,11 +104,12 @@ namespace OracleProfiler
             bool caricato = false;
             try
             {
+                TraceSQLField filtri = GetFiltri();
                 string[] schemi = GetSchemiEsclusi();
                 DataSet ds = DAL.GetTraceAsync(DataSource, Username, Password, filtri, dataInizio, schemi);
                 if (DAL.Valid(ds))
                 {
-                    AggiungiRighe(ds.Tables[0]);
+                    AggiungiRighe(ds.Tables[0], filtri);
                     audit.AddItem(ds.Tables[0], filtri, schemi);
                     lblTempi.Text = string.Format("Last: {0:0.000} s  Avg: {1:0.000} s", DAL.TotalSecUltimaGetTrace, DAL.AvgSecExecGetTrace);
                     lblErrore.Text = string.Empty;
@@ -127,7 +127,7 @@ namespace OracleProfiler
         /// Aggiunge le righe nuove: quelle uguali a una riga gia' in lista sono escluse;
         /// se le colonne visualizzate cambiano la lista passa alle nuove colonne
         /// </summary>
-        private void AggiungiRighe(DataTable tb)
+        private void AggiungiRighe(DataTable tb, TraceSQLField filtri)
         {
             string colonne = string.Empty;
             foreach (DataColumn dc in tb.Columns)
@@ -205,32 +205,33 @@ namespace OracleProfiler
 
         #region filtri
         /// <summary>
-        /// Una riga per ogni colonna del trace: la riga tiene il suo FieldObject
+        /// Una riga per ogni colonna del trace, con i valori di partenza
         /// </summary>
         private void CaricaFiltri()
         {
+            TraceSQLField filtri = new TraceSQLField();
             foreach (PropertyInfo p in filtri.GetType().GetProperties())
             {
                 FieldObject fo = (FieldObject)p.GetValue(filtri, null);
-                DataGridViewRow riga = new DataGridViewRow();
-                riga.CreateCells(grdFiltri, p.Name, fo.Select, fo.Confronto, fo.Where);
-                riga.Tag = fo;
-                grdFiltri.Rows.Add(riga);
+                grdFiltri.Rows.Add(p.Name, fo.Select, fo.Confronto, fo.Where);
             }
         }
 
         /// <summary>
-        /// La modifica vale dal prossimo caricamento
+        /// Filtri nuovi a ogni caricamento: il trace in memoria confronta la query
+        /// con cui e' stato caricato, cosi' una modifica vale dal prossimo caricamento
         /// </summary>
-        private void grdFiltri_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private TraceSQLField GetFiltri()
         {
-            if (e.RowIndex < 0)
-                return;
-            DataGridViewRow riga = grdFiltri.Rows[e.RowIndex];
-            FieldObject fo = (FieldObject)riga.Tag;
-            fo.Select = Convert.ToBoolean(riga.Cells[colSelect.Index].Value);
-            fo.Confronto = Convert.ToBoolean(riga.Cells[colConfronto.Index].Value);
-            fo.Where = Convert.ToString(riga.Cells[colWhere.Index].Value).Trim();
+            TraceSQLField filtri = new TraceSQLField();
+            foreach (DataGridViewRow riga in grdFiltri.Rows)
+            {
+                FieldObject fo = new FieldObject(Convert.ToBoolean(riga.Cells[colConfronto.Index].Value));
+                fo.Select = Convert.ToBoolean(riga.Cells[colSelect.Index].Value);
+                fo.Where = Convert.ToString(riga.Cells[colWhere.Index].Value).Trim();
+                filtri.GetType().GetProperty(riga.Cells[colCampo.Index].Value.ToString()).SetValue(filtri, fo, null);
+            }
+            return filtri;
         }
 
         private void grdFiltri_CurrentCellDirtyStateChanged(object sender, EventArgs e)

@@ -70,6 +70,9 @@ namespace OracleProfiler.Tests
             Statement(db, 13, "Select /*GI ORACLE PROFILER*/ banner from v$version", "SCOTT", 1, ora);
 
             frm.txtSchemi.Text = "SYS, SYSTEM";
+            // un caricamento gia' partito con i filtri di prima non vale dopo la modifica
+            frm.CaricaTrace();
+            Thread.Sleep(300);
             Filtro(frm, TraceSQLField.COLONNA_SQL, 3, "LIKE '%EMP%'");
             Filtro(frm, TraceSQLField.COLONNA_MACHINE, 1, false);
             Assert.True(Carica(frm));
