@@ -343,14 +343,18 @@ namespace OracleProfiler
 					DateTime inizio = DateTime.Now;
 
 					DAL dal = new DAL(s_DataSource, s_Username, s_Password);
-					datiAsyc = dal.GetTrace(s_field, s_data, s_schema_esclusione);
-					// Cleared on success as well as failure so that GetTraceAsync can start the
-					// next fetch.
-					objAsyc = null;
+					DataSet ds = dal.GetTrace(s_field, s_data, s_schema_esclusione);
 
 					TotalExecGetTrace++;
 					TotalSecUltimaGetTrace = (DateTime.Now - inizio).TotalSeconds;
 					TotalSecGetTrace += TotalSecUltimaGetTrace;
+
+					// The times are set before the result is handed out, so the caller reads
+					// those of this fetch.
+					datiAsyc = ds;
+					// Cleared on success as well as failure so that GetTraceAsync can start the
+					// next fetch.
+					objAsyc = null;
 				}
 				catch (Exception ex)
 				{
