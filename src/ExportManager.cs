@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using OracleProfiler.Dialog;
 
 namespace OracleProfiler
 {
@@ -52,6 +53,14 @@ namespace OracleProfiler
         {
             FrmEsportaOption f = new FrmEsportaOption();
             f.ShowDialog();
+            return Export(tb, f);
+        }
+
+        /// <summary>
+        /// Esporta come scelto nella finestra f
+        /// </summary>
+        internal static bool Export(DataTable tb, FrmEsportaOption f)
+        {
             if (f.DialogResult != DialogResult.OK)
             {
                 return false;

@@ -30,6 +30,10 @@ namespace OracleProfiler
         {
             this.mnMain = new System.Windows.Forms.MenuStrip();
             this.mnFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnNewSQL = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnOpenFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnStored = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnSep1 = new System.Windows.Forms.ToolStripSeparator();
             this.mnExit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnWindow = new System.Windows.Forms.ToolStripMenuItem();
             this.mnHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -55,10 +59,45 @@ namespace OracleProfiler
             // mnFile
             // 
             this.mnFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnNewSQL,
+            this.mnOpenFile,
+            this.mnStored,
+            this.mnSep1,
             this.mnExit});
             this.mnFile.Name = "mnFile";
             this.mnFile.Size = new System.Drawing.Size(37, 20);
             this.mnFile.Text = "&File";
+            // 
+            // mnNewSQL
+            // 
+            this.mnNewSQL.Image = global::OracleProfiler.Properties.Resources.NewDocument;
+            this.mnNewSQL.Name = "mnNewSQL";
+            this.mnNewSQL.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N)));
+            this.mnNewSQL.Size = new System.Drawing.Size(210, 22);
+            this.mnNewSQL.Text = "&New SQL Window";
+            this.mnNewSQL.Click += new System.EventHandler(this.mnNewSQL_Click);
+            // 
+            // mnOpenFile
+            // 
+            this.mnOpenFile.Image = global::OracleProfiler.Properties.Resources.OpenFolder;
+            this.mnOpenFile.Name = "mnOpenFile";
+            this.mnOpenFile.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.mnOpenFile.Size = new System.Drawing.Size(210, 22);
+            this.mnOpenFile.Text = "&Open File..";
+            this.mnOpenFile.Click += new System.EventHandler(this.mnOpenFile_Click);
+            // 
+            // mnStored
+            // 
+            this.mnStored.Image = global::OracleProfiler.Properties.Resources.FormRun;
+            this.mnStored.Name = "mnStored";
+            this.mnStored.Size = new System.Drawing.Size(210, 22);
+            this.mnStored.Text = "&Stored Procedure Client";
+            this.mnStored.Click += new System.EventHandler(this.mnStored_Click);
+            // 
+            // mnSep1
+            // 
+            this.mnSep1.Name = "mnSep1";
+            this.mnSep1.Size = new System.Drawing.Size(207, 6);
             // 
             // mnExit
             // 
@@ -128,6 +167,10 @@ namespace OracleProfiler
 
         private System.Windows.Forms.MenuStrip mnMain;
         private System.Windows.Forms.ToolStripMenuItem mnFile;
+        private System.Windows.Forms.ToolStripMenuItem mnNewSQL;
+        private System.Windows.Forms.ToolStripMenuItem mnOpenFile;
+        private System.Windows.Forms.ToolStripMenuItem mnStored;
+        private System.Windows.Forms.ToolStripSeparator mnSep1;
         private System.Windows.Forms.ToolStripMenuItem mnExit;
         private System.Windows.Forms.ToolStripMenuItem mnWindow;
         private System.Windows.Forms.ToolStripMenuItem mnHelp;

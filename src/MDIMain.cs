@@ -50,6 +50,47 @@ namespace OracleProfiler
         }
         #endregion
 
+        #region finestre
+        /// <summary>
+        /// Nuova finestra SQL con la connessione del SQL Client
+        /// </summary>
+        internal FrmSqlClient CreaSqlClient()
+        {
+            FrmSqlClient frm = new FrmSqlClient();
+            frm.MdiParent = this;
+            frm.DataSource = DataSource;
+            frm.Username = Username;
+            frm.Password = Password;
+            return frm;
+        }
+
+        private void mnNewSQL_Click(object sender, EventArgs e)
+        {
+            CreaSqlClient().Show();
+        }
+
+        /// <summary>
+        /// Apre un file in una nuova finestra SQL; se il caricamento e' annullato la finestra non resta
+        /// </summary>
+        private void mnOpenFile_Click(object sender, EventArgs e)
+        {
+            FrmSqlClient frm = CreaSqlClient();
+            frm.Show();
+            if (!frm.LoadFile())
+                frm.Close();
+        }
+
+        private void mnStored_Click(object sender, EventArgs e)
+        {
+            FrmCallerStored frm = new FrmCallerStored();
+            frm.MdiParent = this;
+            frm.DataSource = DataSource;
+            frm.Username = Username;
+            frm.Password = Password;
+            frm.Show();
+        }
+        #endregion
+
         #region menu
         private void mnExit_Click(object sender, EventArgs e)
         {
