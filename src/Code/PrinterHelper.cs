@@ -95,7 +95,7 @@ namespace OracleProfiler.Code
                 SizeF dim = e.Graphics.MeasureString(riga.Length > 0 ? riga : " ", carattere, (int)area.Width);
                 if (y + dim.Height > area.Bottom && y > area.Top)
                     break;
-                e.Graphics.DrawString(riga, carattere, Brushes.Black, new RectangleF(area.Left, y, area.Width, dim.Height));
+                e.Graphics.DrawString(riga, carattere, Brushes.Black, new RectangleF(area.Left, y, area.Width, area.Bottom - y));
                 y += dim.Height;
                 rigaCorrente++;
             }
