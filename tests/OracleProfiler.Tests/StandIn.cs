@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using Mono.Data.Sqlite;
+using Xunit;
+
+// the tests share environment, registry and Mono's printer list: one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace OracleProfiler.Tests
 {
