@@ -36,6 +36,19 @@ namespace OracleProfiler.Tests
         }
 
         [Fact]
+        public void ValidToglieIByteAncheDallaPrimaColonna()
+        {
+            DataSet ds = new DataSet();
+            DataTable tb = ds.Tables.Add();
+            tb.Columns.Add("B", typeof(byte[]));
+            tb.Columns.Add("N");
+            tb.Rows.Add(new byte[] { 1 }, "x");
+            Assert.True(DAL.Valid(ds, true));
+            Assert.Equal(DBNull.Value, tb.Rows[0][0]);
+            Assert.Equal("x", tb.Rows[0][1]);
+        }
+
+        [Fact]
         public void InsertEUpdateChiedonoCommitORollback()
         {
             string db = Crea("SQLDML");
