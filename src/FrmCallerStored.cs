@@ -223,6 +223,8 @@ namespace OracleProfiler
 
                 if (this.SetPrintDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // Mono's print dialog leaves its own print controller on the document: the preview would print it instead of showing it
+                    this.PreviewDialog.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                     this.PreviewDialog.ShowDialog();
                 }
             }

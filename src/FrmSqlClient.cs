@@ -224,6 +224,8 @@ namespace OracleProfiler
 
                 if (r == DialogResult.OK)
                 {
+                    // Mono's print dialog leaves its own print controller on the document: the preview would print it instead of showing it
+                    this.PreviewDialog.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                     this.PreviewDialog.ShowDialog();
                 }
 

@@ -1049,6 +1049,8 @@ namespace OracleProfiler.MyControl
                 // printer settings apply to the preview too.
                 if (this.SetPrintDialog.ShowDialog() == DialogResult.OK)
                 {
+                    // Mono's print dialog leaves its own print controller on the document: the preview would print it instead of showing it
+                    PreviewDialog.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                     PreviewDialog.ShowDialog();
                 }
             }
