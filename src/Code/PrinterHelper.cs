@@ -81,6 +81,13 @@ namespace OracleProfiler.Code
         private void documento_PrintPage(object sender, PrintPageEventArgs e)
         {
             RectangleF area = e.MarginBounds;
+            // La grafica della stampante di Mono disegna in punti (1/72 di pollice) qualunque unita' riporti: la stampa lavora in punti;
+            // l'anteprima resta in centesimi di pollice, perche' su una bitmap Mono non applica PageUnit al testo
+            if (!documento.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                area = new RectangleF(area.X * 0.72F, area.Y * 0.72F, area.Width * 0.72F, area.Height * 0.72F);
+            }
             float y = area.Top;
             if (!string.IsNullOrEmpty(TitlePagina))
             {

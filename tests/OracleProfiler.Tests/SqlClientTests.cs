@@ -1,10 +1,15 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using OracleProfiler.Code;
 using OracleProfiler.Dialog;
 using OracleProfiler.MyControl;
 using Xunit;
@@ -222,6 +227,55 @@ namespace OracleProfiler.Tests
         }
 
         #region supporto
+        [Fact]
+        public void StampaEAnteprimaDeiRisultatiConOgniRigaDentroIMargini()
+        {
+            string db = Crea("SQLSTAMPA");
+            StandIn.Esegui(db, "with recursive N(I) as (select 4 union all select I + 1 from N where I < 100) insert into PROVA select I, 'riga' || I from N");
+            FrmSqlClient frm = Apri(db);
+            Editor(frm).Text = "select ID, NOME from PROVA where ID > 3 order by ID";
+            Clicca(frm, "toolEsegui_Click");
+            // come mnPrintToPrinter_Click quando il dialogo di stampa torna OK sulla stampante PDF di CUPS
+            PrinterHelper ph = new PrinterHelper(Campo<DataSet>(frm, "ret").Tables[0]);
+            string cartella = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(cartella);
+            string[] prima = Directory.GetFiles(cartella, "*.pdf");
+            ph.Document.PrinterSettings.PrinterName = "PDF";
+            ph.Document.Print();
+
+            // ogni riga una volta, in ordine, dentro margini di un pollice (72 punti)
+            string testo = null;
+            for (int i = 0; i < 60 && testo == null; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                foreach (string pdf in Directory.GetFiles(cartella, "*.pdf"))
+                    if (Array.IndexOf(prima, pdf) < 0)
+                        testo = Comando("pdftotext", "-bbox \"" + pdf + "\" -");
+            }
+            Assert.NotNull(testo);
+            MatchCollection parole = Regex.Matches(testo, "yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">riga([0-9]+)<");
+            Assert.Equal(97, parole.Count);
+            for (int i = 0; i < parole.Count; i++)
+            {
+                Assert.Equal(i + 4, int.Parse(parole[i].Groups[4].Value));
+                Assert.True(double.Parse(parole[i].Groups[1].Value, CultureInfo.InvariantCulture) >= 72);
+                Assert.True(double.Parse(parole[i].Groups[2].Value, CultureInfo.InvariantCulture) <= 595 - 72);
+                Assert.True(double.Parse(parole[i].Groups[3].Value, CultureInfo.InvariantCulture) <= 842 - 72);
+            }
+
+            // l'anteprima disegna in centesimi di pollice: la prima pagina piena fino al margine in basso
+            PreviewPrintController anteprima = new PreviewPrintController();
+            ph.Document.PrintController = anteprima;
+            ph.Document.Print();
+            Bitmap pagina = (Bitmap)anteprima.GetPreviewPageInfo()[0].Image;
+            PageSettings pagine = ph.Document.DefaultPageSettings;
+            int margine = pagine.PaperSize.Height - pagine.Margins.Bottom;
+            int fondo = pagina.Height - 1;
+            while (fondo > 0 && !Inchiostro(pagina, fondo))
+                fondo--;
+            Assert.InRange(fondo, margine - 40, margine);
+        }
+
         private static string Crea(string nome)
         {
             string db = StandIn.Crea(nome);
@@ -259,6 +313,28 @@ namespace OracleProfiler.Tests
         private static T Campo<T>(object o, string nome)
         {
             return (T)o.GetType().GetField(nome, TUTTI).GetValue(o);
+        }
+
+        private static bool Inchiostro(Bitmap pagina, int y)
+        {
+            for (int x = 0; x < pagina.Width; x++)
+                if (pagina.GetPixel(x, y).GetBrightness() < 0.5F)
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// L'uscita del programma, null se non riesce (un PDF non ancora scritto)
+        /// </summary>
+        private static string Comando(string programma, string argomenti)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(programma, argomenti) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string uscita = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode == 0 ? uscita : null;
+            }
         }
 
         private static void Clicca(object o, string metodo)
