@@ -226,7 +226,6 @@ namespace OracleProfiler.Tests
             Assert.Equal("Stored procedure missing.", ex.Message);
         }
 
-        #region supporto
         [Fact]
         public void StampaEAnteprimaDeiRisultatiConOgniRigaDentroIMargini()
         {
@@ -253,14 +252,15 @@ namespace OracleProfiler.Tests
                         testo = Comando("pdftotext", "-bbox \"" + pdf + "\" -");
             }
             Assert.NotNull(testo);
-            MatchCollection parole = Regex.Matches(testo, "yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">riga([0-9]+)<");
+            MatchCollection parole = Regex.Matches(testo, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">riga([0-9]+)<");
             Assert.Equal(97, parole.Count);
             for (int i = 0; i < parole.Count; i++)
             {
-                Assert.Equal(i + 4, int.Parse(parole[i].Groups[4].Value));
+                Assert.Equal(i + 4, int.Parse(parole[i].Groups[5].Value));
                 Assert.True(double.Parse(parole[i].Groups[1].Value, CultureInfo.InvariantCulture) >= 72);
-                Assert.True(double.Parse(parole[i].Groups[2].Value, CultureInfo.InvariantCulture) <= 595 - 72);
-                Assert.True(double.Parse(parole[i].Groups[3].Value, CultureInfo.InvariantCulture) <= 842 - 72);
+                Assert.True(double.Parse(parole[i].Groups[2].Value, CultureInfo.InvariantCulture) >= 72);
+                Assert.True(double.Parse(parole[i].Groups[3].Value, CultureInfo.InvariantCulture) <= 595 - 72);
+                Assert.True(double.Parse(parole[i].Groups[4].Value, CultureInfo.InvariantCulture) <= 842 - 72);
             }
 
             // l'anteprima disegna in centesimi di pollice: la prima pagina piena fino al margine in basso
@@ -268,14 +268,15 @@ namespace OracleProfiler.Tests
             ph.Document.PrintController = anteprima;
             ph.Document.Print();
             Bitmap pagina = (Bitmap)anteprima.GetPreviewPageInfo()[0].Image;
-            PageSettings pagine = ph.Document.DefaultPageSettings;
-            int margine = pagine.PaperSize.Height - pagine.Margins.Bottom;
+            PageSettings impostazioni = ph.Document.DefaultPageSettings;
+            int margine = impostazioni.PaperSize.Height - impostazioni.Margins.Bottom;
             int fondo = pagina.Height - 1;
             while (fondo > 0 && !Inchiostro(pagina, fondo))
                 fondo--;
             Assert.InRange(fondo, margine - 40, margine);
         }
 
+        #region supporto
         private static string Crea(string nome)
         {
             string db = StandIn.Crea(nome);
