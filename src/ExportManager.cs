@@ -74,8 +74,8 @@ namespace OracleProfiler
             ExportManager e = new ExportManager(tb);
             switch (formato)
             {
-                // No content is produced for this format, so an empty string goes to the clipboard
-                // or file.
+                // No content is produced for this format, so the file is written empty and the
+                // clipboard is left as it is.
                 case "XSLX":
                     break;
                 case "CSV":
@@ -92,15 +92,17 @@ namespace OracleProfiler
                     break;
             }
 
-            // An empty filename means the result goes to the clipboard instead of a file.
+            // An empty filename means the result goes to the clipboard instead of a file; SetText
+            // rejects an empty string, so an empty result leaves the clipboard untouched.
             if (filename.Length == 0)
             {
-                Clipboard.SetText(st, TextDataFormat.UnicodeText);
+                if (st.Length > 0)
+                    Clipboard.SetText(st, TextDataFormat.UnicodeText);
             }
             else
             {
-                // CSV is written as UTF-16 and every other format as UTF-8 without a byte-order
-                // mark.
+                // CSV is written as UTF-16 with a byte-order mark and every other format as UTF-8
+                // without one.
                 if (Parser.Uguale(formato, "CSV"))
                     FileHelper.SetContenutoString(filename, st);
                 else
@@ -187,8 +189,8 @@ namespace OracleProfiler
         }
 
         /// <summary>
-        /// Fields are separated by ';'; a field holding ';' or '"' is quoted with inner quotes
-        /// doubled, e.g. a"b becomes "a""b".
+        /// Fields are separated by ';'; a field holding ';', '"' or a line break is quoted with
+        /// inner quotes doubled, e.g. a"b becomes "a""b".
         /// </summary>
         private string GetCSVFormat()
         {
@@ -204,7 +206,7 @@ namespace OracleProfiler
                     foreach (FieldExport f in r.cols)
                     { 
                         displayValue = GetDisplayValue(f);
-                        if (daRacchiudere(displayValue, new char[] { ';', '"' }))
+                        if (daRacchiudere(displayValue, new char[] { ';', '"', '\r', '\n' }))
                         {
                             displayValue = string.Format("{1}{0}{2}", displayValue.Replace(new string('"', 1),new string('"', 2)), new string('"', 1), new string('"', 1));
                         }

@@ -6,18 +6,18 @@ namespace OracleProfiler
     class FileHelper
     {
         /// <summary>
-        /// Decodes with UTF-16 little-endian, matching SetContenutoString, so a file written by
-        /// this helper reads back unchanged.
+        /// Decodes with UTF-16 little-endian and drops the byte-order mark, matching
+        /// SetContenutoString, so a file written by this helper reads back unchanged.
         /// </summary>
         public static string GetContenutoString(string filename)
         {
             byte[] contenuto = GetContenuto(filename);
-            return System.Text.Encoding.Unicode.GetString(contenuto);
+            return System.Text.Encoding.Unicode.GetString(contenuto).TrimStart('\uFEFF');
         }
 
         public static void SetContenutoString(string filename, string contenuto)
         {
-            byte[] buffer = System.Text.Encoding.Unicode.GetBytes(contenuto);
+            byte[] buffer = System.Text.Encoding.Unicode.GetBytes("\uFEFF" + contenuto);
             SetContenuto(filename,buffer);
         }
 

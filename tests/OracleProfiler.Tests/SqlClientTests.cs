@@ -108,13 +108,16 @@ namespace OracleProfiler.Tests
         [Fact]
         public void RisultatiEsportatiNeiFormatiENegliAppunti()
         {
-            FrmSqlClient frm = Apri(Crea("SQLEXPORT"));
+            string db = Crea("SQLEXPORT");
+            StandIn.Esegui(db, "insert into PROVA values (4, 'a' || char(10) || 'b')");
+            FrmSqlClient frm = Apri(db);
             Editor(frm).Text = "select ID, NOME from PROVA order by ID";
             Clicca(frm, "toolEsegui_Click");
             DataTable tb = Campo<DataSet>(frm, "ret").Tables[0];
-            string csv = "ID;NOME\r\n1;uno\r\n2;due\r\n3;\"tre;\"\"3\"\"\"\r\n";
-            Assert.Equal(csv, Encoding.Unicode.GetString(File.ReadAllBytes(Esporta(tb, "CSV", "r.csv"))));
-            Assert.Equal("ID\tNOME\r\n1\tuno\r\n2\tdue\r\n3\ttre;\"3\"\r\n", File.ReadAllText(Esporta(tb, "TXT", "r.txt")));
+            string csv = "ID;NOME\r\n1;uno\r\n2;due\r\n3;\"tre;\"\"3\"\"\"\r\n4;\"a\nb\"\r\n";
+            // UTF-16, which a reader tells by its byte-order mark
+            Assert.Equal(csv, File.ReadAllText(Esporta(tb, "CSV", "r.csv")));
+            Assert.Equal("ID\tNOME\r\n1\tuno\r\n2\tdue\r\n3\ttre;\"3\"\r\n4\ta\nb\r\n", File.ReadAllText(Esporta(tb, "TXT", "r.txt")));
             string htm = File.ReadAllText(Esporta(tb, "HTM", "r.htm"));
             Assert.Contains("<th align=\"left\" bgcolor=\"silver\">\r\nNOME</th>", htm);
             Assert.Contains("<td align=\"left\">\r\ntre;&quot;3&quot;</td>", htm);
@@ -122,6 +125,8 @@ namespace OracleProfiler.Tests
             letto.ReadXml(Esporta(tb, "XML", "r.xml"));
             Assert.Equal("due", letto.Tables[0].Rows[1]["NOME"]);
             Esporta(tb, "CSV", null);
+            Assert.Equal(csv, Clipboard.GetText());
+            Esporta(null, "CSV", null);
             Assert.Equal(csv, Clipboard.GetText());
         }
 
