@@ -108,6 +108,9 @@ namespace OracleProfiler.Dialog
                     string owner = cboOwner.SelectedValue.ToString();
                     // Owners are passed upper-cased to the :own parameter.
                     DataTable tb = this.GetProcedures(owner.ToUpper());
+                    // Another owner's procedure of the same name has other parameters: the grid
+                    // is reloaded for it.
+                    GridObj.Tag = null;
                     this.cboStored.DisplayMember = "object_name";
                     this.cboStored.ValueMember = "object_name";
                     this.cboStored.DataSource = tb;
@@ -131,7 +134,8 @@ namespace OracleProfiler.Dialog
                     string owner = cboOwner.SelectedValue.ToString();
                     string nome = cboStored.SelectedValue.ToString();
                     // Tag holds the last procedure name loaded. Reloading is skipped when the same
-                    // name is selected again, so values edited in the grid are kept.
+                    // name of the same owner is selected again, so values edited in the grid are
+                    // kept.
                     if (GridObj.Tag == null || ((string)GridObj.Tag) != nome)
                     {
                         this.CaricaGridParametri(owner, nome);

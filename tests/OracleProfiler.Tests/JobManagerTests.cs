@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using OracleProfiler.Dialog;
@@ -192,6 +193,22 @@ INSERT INTO ALL_SCHEDULER_JOB_RUN_DETAILS (LOG_ID, LOG_DATE, OWNER, JOB_NAME, ST
                 "dbms_scheduler.set_job_argument_value( job_name => 'SCOTT.STIPENDI', argument_position => 1, argument_value => '7');\n" +
                 "dbms_scheduler.set_job_argument_value( job_name => 'SCOTT.STIPENDI', argument_position => 2, argument_value => 'luglio');\n" +
                 "dbms_scheduler.disable('SCOTT.STIPENDI');", b);
+            dlg.Close();
+            man.Close();
+
+            // a stored job edited: its saved values in the grid; another owner's CALCOLA shows its
+            // own parameters
+            StandIn.Esegui(db, "INSERT INTO ALL_USERS (USERNAME) VALUES ('HR'); INSERT INTO ALL_OBJECTS (OWNER, OBJECT_NAME, OBJECT_TYPE, STATUS) VALUES ('HR', 'CALCOLA', 'PROCEDURE', 'VALID');" +
+                "INSERT INTO ALL_ARGUMENTS (OWNER, OBJECT_NAME, ARGUMENT_NAME, POSITION, DATA_TYPE, IN_OUT) VALUES ('HR', 'CALCOLA', 'P_ANNO', 1, 'NUMBER', 'IN')");
+            man = Apri(db, "PAGHE");
+            frm = man.CaricaEditJob(false);
+            dlg = new FrmStored(db, "scott", "tiger", frm.JobActionStored, frm.tbArgs, frm.OwnerArgs, frm.tbArgsNewStored, null);
+            dlg.Show();
+            griglia = (DataTable)((DataGridView)Ctl(dlg, "GridParam")).DataSource;
+            Assert.Equal(new object[] { "P_MESE", "3", "P_NOTE", "marzo" }, new[] { griglia.Rows[0]["ARGUMENT_NAME"], griglia.Rows[0]["VALUE"], griglia.Rows[1]["ARGUMENT_NAME"], griglia.Rows[1]["VALUE"] });
+            ((ComboBox)Ctl(dlg, "cboOwner")).SelectedValue = "HR";
+            griglia = (DataTable)((DataGridView)Ctl(dlg, "GridParam")).DataSource;
+            Assert.Equal("P_ANNO", Assert.Single(griglia.Rows.Cast<DataRow>())["ARGUMENT_NAME"]);
             dlg.Close();
             man.Close();
         }
