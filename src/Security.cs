@@ -18,12 +18,12 @@ namespace OracleProfiler
 
         public static string Cripta(string id, string testo)
         {
-            return Encoding.Default.GetString(CriptaByte(id, testo));
+            return Convert.ToBase64String(CriptaByte(id, testo));
         }
 
         public static string Decripta(string id, string dati)
         {
-            return DecriptaByte(id, Encoding.Default.GetBytes(dati));
+            return DecriptaByte(id, Convert.FromBase64String(dati));
         }
 
         public static string DecriptaByte(string id, byte[] dati)

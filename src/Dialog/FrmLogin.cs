@@ -62,7 +62,7 @@ namespace OracleProfiler.Dialog
             lm.Add(new DatiLogin
             {
                 User = txtUser.Text,
-                PasswordCriptata = Convert.ToBase64String(Security.CriptaByte(txtUser.Text, txtPassword.Text)),
+                PasswordCriptata = Security.Cripta(txtUser.Text, txtPassword.Text),
                 TNS = txtTNS.Text.Trim(),
                 Host = txtHost.Text.Trim(),
                 Port = txtPort.Text.Trim(),
@@ -80,7 +80,7 @@ namespace OracleProfiler.Dialog
         internal void VisualizzaLogin(DatiLogin login)
         {
             txtUser.Text = login.User;
-            txtPassword.Text = Security.DecriptaByte(login.User, Convert.FromBase64String(login.PasswordCriptata));
+            txtPassword.Text = Security.Decripta(login.User, login.PasswordCriptata);
             txtTNS.Text = login.TNS;
             txtHost.Text = login.Host;
             txtPort.Text = login.Port;
