@@ -636,13 +636,7 @@ namespace OracleProfiler
                     if (exist)
                     {
                         ret = MessageBox.Show("The Job already exists. Do you want to overwrite it?", "Create JOB", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        if (ret == DialogResult.Yes)
-                        {
-                            // The existing job is dropped before the schedule dialog opens, so
-                            // cancelling that dialog leaves no job under this name.
-                            CancellaJob(nomejob);
-                        }
-                        else
+                        if (ret != DialogResult.Yes)
                         {
                             return;
                         }
@@ -654,6 +648,12 @@ namespace OracleProfiler
                     ret = frm.ShowDialog();
                     if (ret == DialogResult.OK)
                     {
+                        // The existing job is dropped only once the new schedule is confirmed, so
+                        // cancelling the schedule dialog leaves it as it was.
+                        if (exist)
+                        {
+                            CancellaJob(nomejob);
+                        }
                         if (!CreaJob(nomejob, Block, frm))
                         {
                             return;
