@@ -333,8 +333,8 @@ namespace OracleProfiler
 			
 		private static void CaricaDataset()
 		{
-			// Runs on the worker thread without taking LockObj, while GetTraceAsync reads and
-			// clears the same fields under the lock.
+			// Runs on the worker thread; a result is stored under LockObj, where GetTraceAsync
+			// reads and clears the same fields.
 			if (datiAsyc == null)
 			{
 				try
@@ -351,10 +351,13 @@ namespace OracleProfiler
 
 					// The times are set before the result is handed out, so the caller reads
 					// those of this fetch.
-					datiAsyc = ds;
-					// Cleared on success as well as failure so that GetTraceAsync can start the
-					// next fetch.
-					objAsyc = null;
+					lock (LockObj)
+					{
+						datiAsyc = ds;
+						// Cleared on success as well as failure so that GetTraceAsync can start
+						// the next fetch.
+						objAsyc = null;
+					}
 				}
 				catch (Exception ex)
 				{

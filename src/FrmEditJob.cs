@@ -1139,6 +1139,7 @@ namespace OracleProfiler
 				this.tbArgsNewStored = frm.NewTableArgsSelected;
 				this.OwnerArgsNewStored = this.JobActionStored;
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 
@@ -1151,6 +1152,7 @@ namespace OracleProfiler
 			{
 				this.JobActionPL = frm.PLSQLBlock;
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 
@@ -1170,6 +1172,7 @@ namespace OracleProfiler
 				// to.
 				this.OwnerArgsNewProgram = string.Format( "{0}.{1}", this.OwnPrg, this.Prg );
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 
@@ -1199,6 +1202,7 @@ namespace OracleProfiler
 				this.StartDateTime = frm.StartDateTime;
 				this.EndDateTime = frm.EndDateTime;
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 
@@ -1219,6 +1223,7 @@ namespace OracleProfiler
 				this.OwnerSchedule = name;
 				this.Schedule = owner;
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 
@@ -1239,6 +1244,7 @@ namespace OracleProfiler
 					this.OwnerWindow = "SYS";
 				}
 			}
+			frm.Dispose();
 			return diagRes;
 		}
 

@@ -99,6 +99,7 @@ namespace OracleProfiler
             frm.ShowDialog();
             if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
                 login = (DatiLogin)frm.objSel;
+            frm.Dispose();
 
             return login;
         }

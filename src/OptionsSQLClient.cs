@@ -58,6 +58,7 @@ namespace OracleProfiler
                     txtSQL.Refresh();
                     SaveOptions(window, frm);
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {

@@ -725,7 +725,14 @@ namespace OracleProfiler
             for (int i = posInizio + 1; i < contenuto.Length; i++)
             {
                 c = contenuto[i];
-                if (c == DelimIniziale && DelimIniziale != DelimFinale)
+                // A string literal is skipped whole, so a parenthesis inside it is not counted.
+                if (c == '\'' && DelimIniziale != DelimFinale)
+                {
+                    i = FineStringa(contenuto, i);
+                    if (i == -1)
+                        break;
+                }
+                else if (c == DelimIniziale && DelimIniziale != DelimFinale)
                 {
                     conta ++;
                 }

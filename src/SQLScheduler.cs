@@ -379,7 +379,7 @@ namespace OracleProfiler
             // The date is rendered with the same dd-MM-yyyy HH:mm:ss and HH24 mask pair as
             // GetSQLCreateJob.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => to_timestamp_tz('{2}','DD-MM-YYYY HH24:MI:SS'));\n",
-                                      JobName, attibuto, valore.ToString("dd-MM-yyyy HH:mm:ss"));
+                                      QRY.ValidaVarchar(JobName), attibuto, valore.ToString("dd-MM-yyyy HH:mm:ss"));
         }
 
         public static string SetAttributeScript(string JobName, string attibuto, string valore)
@@ -387,7 +387,7 @@ namespace OracleProfiler
             // The value is inserted without quotes, for numbers and booleans. The text is not
             // passed through any escaping here, so callers must pass it ready to use.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => {2});\n",
-                                     JobName, attibuto, valore);
+                                     QRY.ValidaVarchar(JobName), attibuto, valore);
         }
 
         public static string SetAttributeVarcharScript(string JobName, string attibuto, string valore)
@@ -395,13 +395,13 @@ namespace OracleProfiler
             // The value is quoted as a string literal but not escaped here. The callers in this
             // class pass it through QRY.ValidaVarchar first.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => '{2}');\n",
-                                     JobName, attibuto, valore);
+                                     QRY.ValidaVarchar(JobName), attibuto, valore);
         }
 
         public static string SetAttributeScript(string JobName, string attibuto)
         {
             // This overload takes no value and sets the attribute to null via set_attribute_null.
-            return string.Format("dbms_scheduler.set_attribute_null(name => '{0}', attribute => '{1}');\n", JobName, attibuto);
+            return string.Format("dbms_scheduler.set_attribute_null(name => '{0}', attribute => '{1}');\n", QRY.ValidaVarchar(JobName), attibuto);
         }
 
 

@@ -30,6 +30,8 @@ namespace OracleProfiler
                     break;
                 }
             }
+            coll.Dispose();
+            searcher.Dispose();
             return serialNumber;
         }
     }

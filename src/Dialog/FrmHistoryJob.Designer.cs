@@ -144,6 +144,7 @@ namespace OracleProfiler.Dialog {
 				Leggimi.Contenuto = AdditionalInfo;
 				Leggimi.Text = additional_info.HeaderText;
 				Leggimi.ShowDialog();
+				Leggimi.Dispose();
 			}
 		} catch (Exception ex) {
 			Log.VisualizzaErrore("GridDati_CellClick::", ex.Message);

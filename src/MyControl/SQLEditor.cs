@@ -777,6 +777,7 @@ namespace OracleProfiler.MyControl
         private void mnCut_Click(object sender, EventArgs e)
         {
             InClipboard(this.editor.SelectedText);
+            AggiungiHistory();
             this.editor.SelectedText = string.Empty;
         }
 
@@ -791,11 +792,11 @@ namespace OracleProfiler.MyControl
             if (clip.Length > 0)
             {
                 AggiungiHistory();
-                var pos = this.editor.SelectionStart;
+                var dopo = this.editor.TextLength - this.editor.SelectionStart - this.editor.SelectionLength;
                 this.editor.SelectedText = clip;
-                // The caret goes just after the pasted text: from 4, a 3-character clip leaves it
-                // at 7.
-                this.editor.SelectionStart = pos + clip.Length;
+                // The caret goes just after the pasted text, with as many characters after it as
+                // there were after the selection: the editor may keep a CR LF as one character.
+                this.editor.SelectionStart = this.editor.TextLength - dopo;
                 this.editor.SelectionLength = 0;
                 ElaboraInputUtente();
             }
@@ -941,8 +942,8 @@ namespace OracleProfiler.MyControl
         /// </summary>
         private void mnZoomIn_Click(object sender, EventArgs e)
         {
-            if (this.editor.ZoomFactor > 0.5)
-                this.editor.ZoomFactor -= 0.05F;
+            if (this.editor.ZoomFactor < 1.5)
+                this.editor.ZoomFactor += 0.05F;
         }
 
         /// <summary>
@@ -950,8 +951,8 @@ namespace OracleProfiler.MyControl
         /// </summary>
         private void mnZoomOut_Click(object sender, EventArgs e)
         {
-            if (this.editor.ZoomFactor < 1.5)
-                this.editor.ZoomFactor += 0.05F;
+            if (this.editor.ZoomFactor > 0.5)
+                this.editor.ZoomFactor -= 0.05F;
         }
 
         /// <summary>
@@ -1345,6 +1346,9 @@ namespace OracleProfiler.MyControl
                             // Tutto il testo compreso in questo range fa parte del commento
                             editor.SelectionLength = i - editor.SelectionStart;
                             editor.SelectionColor = CommentColor;
+                            // i is already past the "*/": the i++ below would skip the next
+                            // character.
+                            continue;
                         }
                         else if ((word <= ' ' || word == '(' || word == ')' || word == '\'')
                             && !stringPart || word == '\'' && stringPart == true)
