@@ -97,9 +97,9 @@ namespace OracleProfiler
 		{
 			DataSet ret = null;
 			DAL dal = new DAL(DataSource, Username, Password);
-            // Static helpers set Anonymizer, so callers get the original provider exception, not
-            // the wrapped one.
-            dal.Anonymizer = true;
+            // Static helpers set EccezioneOriginale, so callers get the original provider exception,
+            // not the wrapped one.
+            dal.EccezioneOriginale = true;
 			ret = dal.LoadDataSetFromStored(stored, par);
 
 			return ret;
@@ -109,7 +109,7 @@ namespace OracleProfiler
 		{
 			DataSet ret = null;
 			DAL dal = new DAL(DataSource, Username, Password);
-            dal.Anonymizer = true;
+            dal.EccezioneOriginale = true;
 			ret = dal.LoadDataSet(sql, par);
 
 			return ret;
@@ -150,10 +150,10 @@ namespace OracleProfiler
 		{
 			// A background failure is reported once on the next call and then cleared, so the
 			// following call starts a new fetch.
-			if (ErroreAsyc != null)
+			if (ErroreAsync != null)
 			{
-				Exception ex = ErroreAsyc;
-				ErroreAsyc = null;
+				Exception ex = ErroreAsync;
+				ErroreAsync = null;
 				throw ex;
 			}
 
@@ -163,25 +163,25 @@ namespace OracleProfiler
 			{
 				// A cached result is dropped when the requested parameters differ from those it
 				// was loaded with.
-				if (datiAsyc != null)
+				if (datiAsync != null)
 				{
 					// verifica se parametri uguali
 					if (!UgualiParametri(DataSource, Username, Password, field, data, schema_esclusione))
-						datiAsyc = null;
+						datiAsync = null;
 				}
 				// A new worker starts only when there is no result and none is running, so at most
 				// one background fetch exists at a time.
-				if (datiAsyc == null && objAsyc == null)
+				if (datiAsync == null && threadAsync == null)
 				{
-					objAsyc = new Thread(CaricaDataset);
+					threadAsync = new Thread(CaricaDataset);
 					PreparaParametri(DataSource, Username, Password, field, data, schema_esclusione);
-					objAsyc.Start();
+					threadAsync.Start();
 				}
 
 				// Usually null on the first call: the caller polls until the worker has stored a
 				// result, which is handed out once and then cleared.
-				ret = datiAsyc;
-				datiAsyc = null; // il dataset ancora in memoria deve essere cancellato
+				ret = datiAsync;
+				datiAsync = null; // il dataset ancora in memoria deve essere cancellato
 			}
 			return ret;
 		}
@@ -256,12 +256,12 @@ namespace OracleProfiler
 			return ret;
 		}
 
-		public static bool Valid(DataSet ret, bool RemoveBytes)
+		public static bool Valid(DataSet ds, bool RemoveBytes)
 		{
-			bool valido = Valid(ret);
+			bool valido = Valid(ds);
 			if (valido)
 			{
-				DataTable dtResult = ret.Tables[0];
+				DataTable dtResult = ds.Tables[0];
 				for (int colIndex = dtResult.Columns.Count - 1; colIndex >= 0; colIndex--)
 				{
 					DataColumn dc = dtResult.Columns[colIndex];
@@ -323,9 +323,9 @@ namespace OracleProfiler
 
 		#region CaricaDataset
 		private static object LockObj = new object();
-		private static DataSet datiAsyc = null;
-		private static Thread objAsyc = null;
-		private static Exception ErroreAsyc = null;
+		private static DataSet datiAsync = null;
+		private static Thread threadAsync = null;
+		private static Exception ErroreAsync = null;
 		public static double TotalSecUltimaGetTrace = 0.0;
 
 		private static double TotalSecGetTrace = 0.0;
@@ -335,7 +335,7 @@ namespace OracleProfiler
 		{
 			// Runs on the worker thread; a result is stored under LockObj, where GetTraceAsync
 			// reads and clears the same fields.
-			if (datiAsyc == null)
+			if (datiAsync == null)
 			{
 				try
 				{
@@ -353,17 +353,17 @@ namespace OracleProfiler
 					// those of this fetch.
 					lock (LockObj)
 					{
-						datiAsyc = ds;
+						datiAsync = ds;
 						// Cleared on success as well as failure so that GetTraceAsync can start
 						// the next fetch.
-						objAsyc = null;
+						threadAsync = null;
 					}
 				}
 				catch (Exception ex)
 				{
-					ErroreAsyc = ex;
-					datiAsyc = null;
-					objAsyc = null;
+					ErroreAsync = ex;
+					datiAsync = null;
+					threadAsync = null;
 				}
 			}
 		}

@@ -15,7 +15,7 @@ namespace OracleProfiler
         /// When true, query failures are rethrown unchanged; when false they are wrapped in an
         /// ApplicationException prefixed "LoadDataSet: ", which keeps only the message.
         /// </summary>
-        public bool Anonymizer = false;
+        public bool EccezioneOriginale = false;
 
 		protected static OracleConnection GetConnection(string DataSource, string Username, string Password)
 		{
@@ -81,7 +81,7 @@ namespace OracleProfiler
 			}
 			catch (Exception ex)
 			{
-                if (!Anonymizer)
+                if (!EccezioneOriginale)
                     throw new ApplicationException("LoadDataSet: " + ex.Message);
                 else 
                     throw;
@@ -141,7 +141,7 @@ namespace OracleProfiler
 			}
 			catch (Exception ex)
 			{
-                if (!Anonymizer)
+                if (!EccezioneOriginale)
                     throw new ApplicationException("LoadDataSet: " + ex.Message);
                 else
                     throw;

@@ -53,7 +53,7 @@ namespace OracleProfiler
         /// </summary>
         public void Add(DatiLogin info)
         {
-            bool flag = false;
+            bool trovato = false;
             foreach(DatiLoginInfo e in arLogin)
             {
                 if(!e.cancellato)
@@ -62,13 +62,13 @@ namespace OracleProfiler
                     {
                         e.login = info;
                         e.modificato = true;
-                        flag = true;
+                        trovato = true;
                         break;
                     }
                 }
             }
 
-            if(!flag)
+            if(!trovato)
                 arLogin.Add(new DatiLoginInfo { login = info, name = string.Empty, cancellato = false, modificato = true });
         }
 
@@ -134,30 +134,30 @@ namespace OracleProfiler
         {
             int lastnum = 0;
             int num;
-            bool flag = false;
+            bool senzaNome = false;
             foreach(DatiLoginInfo e in arLogin)
             {
                 if(e.name != null && e.name.Length > 0)
                 {
                     if(e.cancellato)
-                        RegistryHelper.DelValue(KEY_LOGIN, (string)e.name);
+                        RegistryHelper.DelValue(KEY_LOGIN, e.name);
                     else
                     {
                         if(e.modificato)
-                            SetValue(e, (string)e.name);
+                            SetValue(e, e.name);
                         
                         // A name that does not parse leaves num at 0, so it never raises lastnum.
-                        int.TryParse((string)e.name, out num);
+                        int.TryParse(e.name, out num);
                         if (num > lastnum)
                             lastnum = num;
                     }
                 }
                 else
-                    flag = true;
+                    senzaNome = true;
             }
             // Unnamed entries that were deleted before ever being saved are skipped, so they never
             // reach the registry.
-            if (flag)
+            if (senzaNome)
             {
                 foreach (DatiLoginInfo e in arLogin)
                 {

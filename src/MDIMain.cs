@@ -162,7 +162,7 @@ namespace OracleProfiler
                 case "FUNCTION": sql = QRYExplorer.GetFunction(); break;
                 case "PACKAGE": sql = QRYExplorer.GetPackage(); break;
                 case "SEQUENCE": sql = QRYExplorer.GetSequences(); campo = "SEQUENCE_NAME"; break;
-                case "TRIGGER": sql = QRYExplorer.GetTrigges(); campo = "TRIGGER_NAME"; break;
+                case "TRIGGER": sql = QRYExplorer.GetTriggers(); campo = "TRIGGER_NAME"; break;
                 case "SYNONYM": sql = QRYExplorer.GetSynonyms(); campo = "SYNONYM_NAME"; break;
                 case "PUBLIC SYNONYM": sql = QRYExplorer.GetPublicSynonyms(); campo = "SYNONYM_NAME"; break;
                 case "DATABASE LINK": sql = QRYExplorer.GetDBlink(); campo = "DB_LINK"; break;

@@ -19,23 +19,23 @@ namespace OracleProfiler
 
             // The selection dialog runs before any message loop; cancelling it ends the program
             // without opening a tool.
-            FrmProfileSel a = new FrmProfileSel();
-            a.ShowDialog();
-            if (a.DialogResult == DialogResult.OK)
+            FrmProfileSel frm = new FrmProfileSel();
+            frm.ShowDialog();
+            if (frm.DialogResult == DialogResult.OK)
             {
                 // Selezione values 0, 1 and 2 map to the query monitor, SQL client and job
                 // manager; any other value exits.
-                if (a.Selezione == PROFILER)
+                if (frm.Selezione == PROFILER)
                 {
                     Application.Run(new FrmMain());
                     return;
                 }
-                if (a.Selezione == SQL_CLIENT)
+                if (frm.Selezione == SQL_CLIENT)
                 {
                     Application.Run(new MDIMain());
                     return;
                 }
-                if (a.Selezione == JOB_MANAGER)
+                if (frm.Selezione == JOB_MANAGER)
                 {
                     Application.Run(new FrmJobManager());
                     

@@ -124,13 +124,13 @@ namespace OracleProfiler
             string[] valori = input.Split(sep);
             input = string.Empty;
 
-            foreach (string idx in valori)
+            foreach (string valore in valori)
             {
                 if (input.Length > 0)
                 {
                     input += sep;
                 }
-                input += string.Format("'{0}'", ValidaVarchar(idx.Trim()));
+                input += string.Format("'{0}'", ValidaVarchar(valore.Trim()));
             }
 
             return input;

@@ -247,7 +247,7 @@ namespace OracleProfiler
         /// <summary>
         /// Elenco dei trigger
         /// </summary>
-        public static string GetTrigges()
+        public static string GetTriggers()
         {
             string strbuffer = "SELECT " +  
 	          "TRIGGER_NAME, TRIGGER_TYPE, " +

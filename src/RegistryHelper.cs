@@ -22,30 +22,30 @@ namespace OracleProfiler
         public static void SetValue(string nomeKey, string nome, string valore)
         {
             RegistryKey ks = GetKey(KEY_SOFTWARE, Registry.CurrentUser);
-            RegistryKey kappa = GetKey(Application.ProductName, ks);
+            RegistryKey kApp = GetKey(Application.ProductName, ks);
         
-            RegistryKey k = GetKey(nomeKey, kappa);
+            RegistryKey k = GetKey(nomeKey, kApp);
 
             // Values are always stored as registry strings (REG_SZ).
             k.SetValue(nome, valore);
             k.Close();
 
-            kappa.Close();
+            kApp.Close();
             ks.Close();
         }
 
         public static void DelValue(string nomeKey, string nome)
         {
             RegistryKey ks = GetKey(KEY_SOFTWARE, Registry.CurrentUser);
-            RegistryKey kappa = GetKey(Application.ProductName, ks);
+            RegistryKey kApp = GetKey(Application.ProductName, ks);
 
-            RegistryKey k = GetKey(nomeKey, kappa);
+            RegistryKey k = GetKey(nomeKey, kApp);
 
             // Passing false means deleting a value that does not exist is silently ignored.
             k.DeleteValue(nome, false);
             k.Close();
 
-            kappa.Close();
+            kApp.Close();
             ks.Close();
         }
 
@@ -58,14 +58,14 @@ namespace OracleProfiler
             Dictionary<string, string> d = new Dictionary<string, string>();
 
             RegistryKey ks = GetKey(KEY_SOFTWARE, Registry.CurrentUser);
-            RegistryKey kappa = GetKey(Application.ProductName, ks);
+            RegistryKey kApp = GetKey(Application.ProductName, ks);
 
-            RegistryKey k = GetKey(nomeKey, kappa);
+            RegistryKey k = GetKey(nomeKey, kApp);
 
-            string[] noms = k.GetValueNames();
+            string[] nomi = k.GetValueNames();
 
             string valore;
-            foreach (string nome in noms)
+            foreach (string nome in nomi)
             {
                 // The cast assumes every value in the group is a string; a non-string value
                 // written elsewhere would throw here.
@@ -74,7 +74,7 @@ namespace OracleProfiler
             }
 
             k.Close();
-            kappa.Close();
+            kApp.Close();
             ks.Close();
 
             return d;

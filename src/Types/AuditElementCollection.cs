@@ -46,7 +46,7 @@ namespace OracleProfiler.Types
         public void AddItem(DataTable tbdati, TraceSQLField filtri, string[] schema_esclusi)
         {
 
-            bool ignoraComple = false;
+            bool ignoraCompletata = false;
 
             //creo la key delle query
             //serve a stabilire se una query è stata modificata
@@ -56,7 +56,7 @@ namespace OracleProfiler.Types
             {
                 if (this.key != string.Empty)
                 {
-                    ignoraComple = true;
+                    ignoraCompletata = true;
                 }
 
                 this.key = chiave;
@@ -81,11 +81,11 @@ namespace OracleProfiler.Types
                 Program = DAL.GetString(dr["OBJECT_NAME"]);
                 Last_active = (DateTime)dr["LAST_ACTIVE_TIME"];
 
-                Add(Hash, Exec, Sql, Program, Last_active, ignoraComple);
+                Add(Hash, Exec, Sql, Program, Last_active, ignoraCompletata);
             }
 
 
-            PostAdd(ignoraComple);
+            PostAdd(ignoraCompletata);
         }
 
         protected void PreAdd()
