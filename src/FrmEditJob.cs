@@ -178,13 +178,13 @@ namespace OracleProfiler
 		{
 			get
 			{
-				return this.TraslateBoolean( this.chkAutoDrop.Checked );
+				return this.TranslateBoolean( this.chkAutoDrop.Checked );
 			}
 			set
 			{
 				// Only a string matching "TRUE" checks the box. Any other value, such as "Y",
 				// unchecks it, and the getter then returns "FALSE" against the baseline "Y".
-				this.chkAutoDrop.Checked = this.TraslateBoolean( value );
+				this.chkAutoDrop.Checked = this.TranslateBoolean( value );
 				this._AutoDropOld = value;
 			}
 		}
@@ -201,11 +201,11 @@ namespace OracleProfiler
 		{
 			get
 			{
-				return this.TraslateBoolean( this.chkRestartable.Checked );
+				return this.TranslateBoolean( this.chkRestartable.Checked );
 			}
 			set
 			{
-				this.chkRestartable.Checked = this.TraslateBoolean( value );
+				this.chkRestartable.Checked = this.TranslateBoolean( value );
 				this._RestartableOld = value;
 			}
 		}
@@ -606,7 +606,7 @@ namespace OracleProfiler
 			}
 		}
 
-		public bool EndDateTimeimeChanged
+		public bool EndDateTimeChanged
 		{
 			get
 			{
@@ -938,7 +938,7 @@ namespace OracleProfiler
 		{
 			info = info.Replace( "\n", " " );
 			info = info.Replace( "\r", " " );
-			info = info.TrimStart(new char[0]);
+			info = info.TrimStart();
 			if( info.Length > 40 )
 				return  info.Substring( 0, 40 )+ "..";
 			return info;
@@ -1054,7 +1054,7 @@ namespace OracleProfiler
 			return retVal;
 		}
 
-		private string TraslateBoolean( bool stato )
+		private string TranslateBoolean( bool stato )
 		{
 			if( stato == false )
 			{
@@ -1063,7 +1063,7 @@ namespace OracleProfiler
 			return "TRUE";
 		}
 
-		private bool TraslateBoolean( string stato )
+		private bool TranslateBoolean( string stato )
 		{
 			if( !Parser.Uguale( stato, "TRUE" ) )
 			{
@@ -1219,9 +1219,9 @@ namespace OracleProfiler
 			{
 				string owner;
 				string name;
-				DAL.EstraiOwnerName( frm.SelectedValue, out owner, out name );
-				this.OwnerSchedule = name;
-				this.Schedule = owner;
+				DAL.EstraiOwnerName( frm.SelectedValue, out name, out owner );
+				this.OwnerSchedule = owner;
+				this.Schedule = name;
 			}
 			frm.Dispose();
 			return diagRes;
@@ -1286,11 +1286,11 @@ namespace OracleProfiler
 
 		#endregion
 		/// <summary>
-		/// p must not be null. Whitespace-only text counts as empty.
+		/// testo must not be null. Whitespace-only text counts as empty.
 		/// </summary>
-		private bool InvalidText( string p )
+		private bool InvalidText( string testo )
 		{
-			return ( p.Trim().Length == 0 );
+			return ( testo.Trim().Length == 0 );
 		}
 
 	}

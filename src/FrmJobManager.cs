@@ -194,7 +194,7 @@ namespace OracleProfiler
             {
                 bool azione = frm.TypeChanged || frm.OwnPrgChanged || frm.PrgChanged || frm.JobActionPLChanged || frm.JobActionStoredChanged;
                 bool schedule = frm.ScheduleTypeChanged || frm.IntervalChanged || frm.OwnerScheduleChanged || frm.ScheduleChanged
-                    || frm.OwnerWindowChanged || frm.WindowChanged || frm.StartDateTimeChanged || frm.EndDateTimeimeChanged;
+                    || frm.OwnerWindowChanged || frm.WindowChanged || frm.StartDateTimeChanged || frm.EndDateTimeChanged;
                 if (azione || argsScelti)
                 {
                     sql = SQLScheduler.RemoveArgsScript(tipoOld, job, frm.tbArgs, sql);

@@ -134,11 +134,11 @@ namespace OracleProfiler.Dialog
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            string p = (string)cboProgram.SelectedValue;
+            string program = (string)cboProgram.SelectedValue;
             string nome = string.Empty;
             string owner = string.Empty;
             // Splits "OWNER.NAME" back into its parts for the two result properties.
-            DAL.EstraiOwnerName(p, out nome, out owner);
+            DAL.EstraiOwnerName(program, out nome, out owner);
             this.NameProgramSelected = nome;
             this.OwnerProgramSelected = owner;            
             // Clone copies only the columns, so JobArgs must not be null.
@@ -209,10 +209,10 @@ namespace OracleProfiler.Dialog
             {
                 foreach (DataRow row in destination.Rows)
                 {
-                    string tipo = DAL.GetString(row[2]);
-                    string nome = DAL.GetString(row[0]);
+                    string nome = DAL.GetString(row[2]);
+                    string pos = DAL.GetString(row[0]);
                     object value = null;
-                    if (this.GetValore(source, tipo, nome, out value))
+                    if (this.GetValore(source, nome, pos, out value))
                     {
                         row[4] = value;
                     }

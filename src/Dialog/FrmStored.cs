@@ -224,10 +224,10 @@ namespace OracleProfiler.Dialog
             {
                 foreach (DataRow row in destination.Rows)
                 {
-                    string tipo = DAL.GetString(row[2]);
-                    string nome = DAL.GetString(row[0]);
+                    string nome = DAL.GetString(row[2]);
+                    string pos = DAL.GetString(row[0]);
                     object value = null;
-                    if (this.GetValore(source, tipo, nome, out value))
+                    if (this.GetValore(source, nome, pos, out value))
                     {
                         row[4] = value;
                     }
