@@ -374,34 +374,34 @@ namespace OracleProfiler
             return sql;
         }
 
-        public static string SetAttributeScript(string JobName, string attibuto, DateTime valore)
+        public static string SetAttributeScript(string JobName, string attributo, DateTime valore)
         {
             // The date is rendered with the same dd-MM-yyyy HH:mm:ss and HH24 mask pair as
             // GetSQLCreateJob.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => to_timestamp_tz('{2}','DD-MM-YYYY HH24:MI:SS'));\n",
-                                      QRY.ValidaVarchar(JobName), attibuto, valore.ToString("dd-MM-yyyy HH:mm:ss"));
+                                      QRY.ValidaVarchar(JobName), attributo, valore.ToString("dd-MM-yyyy HH:mm:ss"));
         }
 
-        public static string SetAttributeScript(string JobName, string attibuto, string valore)
+        public static string SetAttributeScript(string JobName, string attributo, string valore)
         {
             // The value is inserted without quotes, for numbers and booleans. The text is not
             // passed through any escaping here, so callers must pass it ready to use.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => {2});\n",
-                                     QRY.ValidaVarchar(JobName), attibuto, valore);
+                                     QRY.ValidaVarchar(JobName), attributo, valore);
         }
 
-        public static string SetAttributeVarcharScript(string JobName, string attibuto, string valore)
+        public static string SetAttributeVarcharScript(string JobName, string attributo, string valore)
         {
             // The value is quoted as a string literal but not escaped here. The callers in this
             // class pass it through QRY.ValidaVarchar first.
             return string.Format("dbms_scheduler.set_attribute(name => '{0}', attribute => '{1}', value => '{2}');\n",
-                                     QRY.ValidaVarchar(JobName), attibuto, valore);
+                                     QRY.ValidaVarchar(JobName), attributo, valore);
         }
 
-        public static string SetAttributeScript(string JobName, string attibuto)
+        public static string SetAttributeScript(string JobName, string attributo)
         {
             // This overload takes no value and sets the attribute to null via set_attribute_null.
-            return string.Format("dbms_scheduler.set_attribute_null(name => '{0}', attribute => '{1}');\n", QRY.ValidaVarchar(JobName), attibuto);
+            return string.Format("dbms_scheduler.set_attribute_null(name => '{0}', attribute => '{1}');\n", QRY.ValidaVarchar(JobName), attributo);
         }
 
 
@@ -417,8 +417,8 @@ namespace OracleProfiler
         public static string CreateNewJobScript(string jobName, FrmEditJob frm, string sql)
         {
             // An empty Type means the job runs a stored program rather than its own action.
-            string type = (string)(frm.Type);
-            string scheduleType = (string)(frm.ScheduleType);
+            string type = frm.Type;
+            string scheduleType = frm.ScheduleType;
 
             sql += "dbms_scheduler.create_job(";
             sql += string.Format("job_name => '{0}',", QRY.ValidaVarchar(jobName));

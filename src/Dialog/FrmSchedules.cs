@@ -418,27 +418,27 @@ namespace OracleProfiler.Dialog
         /// </summary>
         private string GetRepeatInterval()
         {
-            string repeatInterval = cboFreq.Text;
+            string freq = cboFreq.Text;
             // {1} takes KEY_FREQ and {0} the frequency, giving "FREQ = DAILY". GetCoppia trims the
             // spaces around "=" on read-back.
-            string nextInfo = String.Format("{1} = {0}", repeatInterval, KEY_FREQ);
-            switch (repeatInterval)
+            string repeatInterval = String.Format("{1} = {0}", freq, KEY_FREQ);
+            switch (freq)
             {
                 case KEY_MINUTELY:
                     {
-                        nextInfo = AddInterval(nextInfo, txtMINUTELYinterval.Value);
-                        nextInfo = AddCoppiaValori(nextInfo, chkMINUTELYfromHour, txtMINUTELYfromH, txtMINUTELYtoH, KEY_BYHOUR);
-                        nextInfo = AddIntervalDays(nextInfo, chkMINUTELYdayMonth, KEY_BYMONTHDAY, optMINUTELYdayMonthFrom, optMINUTELYdayMonth, txtMINUTELYdayMonthFrom, txtMINUTELYdayMonthTo, txtMINUTELYdayMonth);
-                        nextInfo = AddGiorniSettimana(nextInfo, KEY_BYDAY, chkMINUTELYdaySet, lstMINUTELYDaySet);
+                        repeatInterval = AddInterval(repeatInterval, txtMINUTELYinterval.Value);
+                        repeatInterval = AddCoppiaValori(repeatInterval, chkMINUTELYfromHour, txtMINUTELYfromH, txtMINUTELYtoH, KEY_BYHOUR);
+                        repeatInterval = AddIntervalDays(repeatInterval, chkMINUTELYdayMonth, KEY_BYMONTHDAY, optMINUTELYdayMonthFrom, optMINUTELYdayMonth, txtMINUTELYdayMonthFrom, txtMINUTELYdayMonthTo, txtMINUTELYdayMonth);
+                        repeatInterval = AddGiorniSettimana(repeatInterval, KEY_BYDAY, chkMINUTELYdaySet, lstMINUTELYDaySet);
 
                     }
                     break;
                 case KEY_HOURLY:
                     {
-                        nextInfo = AddInterval(nextInfo, txtHOURLYinterval.Value);
-                        nextInfo = AddSingleValore(nextInfo, chkHOURLYfromMin, txtHOURLYfromMin, KEY_BYMINUTE);
-                        nextInfo = AddIntervalDays(nextInfo, chkHOURLYdayMonth, KEY_BYMONTHDAY, optHOURLYdayMonthFrom, optHOURLYdayMonth, txtHOURLYdayMonthFrom, txtHOURLYdayMonthTo, txtHOURLYdayMonth);
-                        nextInfo = AddGiorniSettimana(nextInfo, KEY_BYDAY, chkHOURLYdaySet, lstHOURLYDaySet);
+                        repeatInterval = AddInterval(repeatInterval, txtHOURLYinterval.Value);
+                        repeatInterval = AddSingleValore(repeatInterval, chkHOURLYfromMin, txtHOURLYfromMin, KEY_BYMINUTE);
+                        repeatInterval = AddIntervalDays(repeatInterval, chkHOURLYdayMonth, KEY_BYMONTHDAY, optHOURLYdayMonthFrom, optHOURLYdayMonth, txtHOURLYdayMonthFrom, txtHOURLYdayMonthTo, txtHOURLYdayMonth);
+                        repeatInterval = AddGiorniSettimana(repeatInterval, KEY_BYDAY, chkHOURLYdaySet, lstHOURLYDaySet);
                     }
                     break;
                 case KEY_DAILY:
@@ -448,103 +448,103 @@ namespace OracleProfiler.Dialog
                         // BYDAY list.
                         if (ItemAbilitato(optDAILYall))
                         {
-                            nextInfo = AddInterval(nextInfo, 1);
+                            repeatInterval = AddInterval(repeatInterval, 1);
 
                         }
                         else if (ItemAbilitato(optDAILYinterval))
                         {
-                            nextInfo = AddInterval(nextInfo, txtDAILYInterval.Value);
+                            repeatInterval = AddInterval(repeatInterval, txtDAILYInterval.Value);
                         }
                         else if (ItemAbilitato(optDAILYferiale))
                         {
-                            nextInfo = AddElement(nextInfo, KEY_BYDAY, "MON,TUE,WED,THU,FRI");
+                            repeatInterval = AddElement(repeatInterval, KEY_BYDAY, "MON,TUE,WED,THU,FRI");
                         }
                         else
                         {
                             // With the day-set option on but no day checked, only FREQ plus any
                             // hour and minute is written.
-                            nextInfo = AddGiorniSettimana(nextInfo, KEY_BYDAY, optDAILYdaySet, lstDAILYDaySet);
+                            repeatInterval = AddGiorniSettimana(repeatInterval, KEY_BYDAY, optDAILYdaySet, lstDAILYDaySet);
                         }
-                        nextInfo = AddSingleValore(nextInfo, chkDAILYfromHour, txtDAILYfromH, KEY_BYHOUR);
-                        nextInfo = AddSingleValore(nextInfo, chkDAILYfromMin, txtDAILYfromMin, KEY_BYMINUTE);
+                        repeatInterval = AddSingleValore(repeatInterval, chkDAILYfromHour, txtDAILYfromH, KEY_BYHOUR);
+                        repeatInterval = AddSingleValore(repeatInterval, chkDAILYfromMin, txtDAILYfromMin, KEY_BYMINUTE);
 
                     }
                     break;
                 case KEY_WEEKLY:
                     {
-                        nextInfo = AddInterval(nextInfo, txtWEEKLYinterval.Value);
+                        repeatInterval = AddInterval(repeatInterval, txtWEEKLYinterval.Value);
                         if (ItemAbilitato(chkWEEKLYDaySet) && cboWEEKLYDaySet.SelectedIndex != -1)
                         {
-                            nextInfo = AddElement(nextInfo, KEY_BYDAY, (String)cboWEEKLYDaySet.SelectedItem);
+                            repeatInterval = AddElement(repeatInterval, KEY_BYDAY, (String)cboWEEKLYDaySet.SelectedItem);
                         }
-                        nextInfo = AddSingleValore(nextInfo, chkWEEKLYfromHour, txtWEEKLYfromH, KEY_BYHOUR);
-                        nextInfo = AddSingleValore(nextInfo, chkWEEKLYfromMin, txtWEEKLYfromMin, KEY_BYMINUTE);
+                        repeatInterval = AddSingleValore(repeatInterval, chkWEEKLYfromHour, txtWEEKLYfromH, KEY_BYHOUR);
+                        repeatInterval = AddSingleValore(repeatInterval, chkWEEKLYfromMin, txtWEEKLYfromMin, KEY_BYMINUTE);
                     }
                     break;
                 case KEY_MONTHLY:
                     {
-                        nextInfo = AddInterval(nextInfo, txtMONTHLYinterval.Value);
+                        repeatInterval = AddInterval(repeatInterval, txtMONTHLYinterval.Value);
                         // optMONTHLYnoDay is not tested; when it is checked no BYMONTHDAY is
                         // written. First day writes 1 and last day writes -1.
                         if (ItemAbilitato(optMONTHLYfirstDay))
                         {
-                            nextInfo = AddElement(nextInfo, KEY_BYMONTHDAY, "1");
+                            repeatInterval = AddElement(repeatInterval, KEY_BYMONTHDAY, "1");
                         }
                         else
                         {
                             if (ItemAbilitato(optMONTHLYlastDay))
                             {
-                                nextInfo = AddElement(nextInfo, KEY_BYMONTHDAY, "-1");
+                                repeatInterval = AddElement(repeatInterval, KEY_BYMONTHDAY, "-1");
                             }
                             else if (ItemAbilitato(optMONTHLYday))
                             {
-                                nextInfo = AddSingleValore(nextInfo, optMONTHLYday, txtMONTHLYday, KEY_BYMONTHDAY);
+                                repeatInterval = AddSingleValore(repeatInterval, optMONTHLYday, txtMONTHLYday, KEY_BYMONTHDAY);
                             }
 
                         }
-                        nextInfo = AddSingleValore(nextInfo, chkMONTHLYfromHour, txtMONTHLYfromHour, KEY_BYHOUR);
-                        nextInfo = AddSingleValore(nextInfo, chkMONTHLYfromMin, txtMONTHLYfromMin, KEY_BYMINUTE);
+                        repeatInterval = AddSingleValore(repeatInterval, chkMONTHLYfromHour, txtMONTHLYfromHour, KEY_BYHOUR);
+                        repeatInterval = AddSingleValore(repeatInterval, chkMONTHLYfromMin, txtMONTHLYfromMin, KEY_BYMINUTE);
 
                     }
                     break;
                 case KEY_YEARLY:
                     {
-                        nextInfo = AddInterval(nextInfo, txtYEARLYinterval.Value);
+                        repeatInterval = AddInterval(repeatInterval, txtYEARLYinterval.Value);
                         if (ItemAbilitato(optYEARLYfirstDay))
                         {
-                            nextInfo = AddElement(nextInfo, KEY_BYMONTHDAY, "1");
+                            repeatInterval = AddElement(repeatInterval, KEY_BYMONTHDAY, "1");
                         }
                         else
                         {
                             if (ItemAbilitato(optYEARLYlastDay))
                             {
-                                nextInfo = AddElement(nextInfo, KEY_BYMONTHDAY, "-1");
+                                repeatInterval = AddElement(repeatInterval, KEY_BYMONTHDAY, "-1");
                             }
                             else if (ItemAbilitato(optYEARLYday))
                             {
-                                nextInfo = AddSingleValore(nextInfo, optYEARLYday, txtYEARLYday, KEY_BYMONTHDAY);
+                                repeatInterval = AddSingleValore(repeatInterval, optYEARLYday, txtYEARLYday, KEY_BYMONTHDAY);
                             }
 
                         }
 
-                        nextInfo = AddSingleValore(nextInfo, chkYEARLYfromMonth, txtYEARLYfromMonth, KEY_BYMONTH);
-                        nextInfo = AddSingleValore(nextInfo, chkYEARLYfromHour, txtYEARLYfromHour, KEY_BYHOUR);
-                        nextInfo = AddSingleValore(nextInfo, chkYEARLYfromMin, txtYEARLYfromMin, KEY_BYMINUTE);
+                        repeatInterval = AddSingleValore(repeatInterval, chkYEARLYfromMonth, txtYEARLYfromMonth, KEY_BYMONTH);
+                        repeatInterval = AddSingleValore(repeatInterval, chkYEARLYfromHour, txtYEARLYfromHour, KEY_BYHOUR);
+                        repeatInterval = AddSingleValore(repeatInterval, chkYEARLYfromMin, txtYEARLYfromMin, KEY_BYMINUTE);
                     }
                     break;
                 case KEY_CUSTOM:
                     {
                         // CUSTOM returns the trimmed text alone, with no FREQ part. Empty text
                         // throws, which cmdOK_Click shows while keeping the dialog open.
-                        nextInfo = txtRepeat.Text.Trim();
-                        if (nextInfo.Length == 0)
+                        repeatInterval = txtRepeat.Text.Trim();
+                        if (repeatInterval.Length == 0)
                         {
                             throw new ArgumentException(ERR_INVALID_REPEAT);
                         }
                     }
                     break;
             }
-            return nextInfo;
+            return repeatInterval;
         }
 
         private DateTime GetDateTime(DateTime date, DateTime time)
@@ -600,9 +600,9 @@ namespace OracleProfiler.Dialog
                 ret = AddCoppiaValori(ret, opz1, objIni, objFin, key);
                 if (opz2.Checked)
                 {
-                    string  p = txtDay.Text.Trim();
-                    AssertDay(ref p);
-                    ret = AddElement(ret,key, p);
+                    string  giorni = txtDay.Text.Trim();
+                    AssertDay(ref giorni);
+                    ret = AddElement(ret,key, giorni);
                 }
 
             }
@@ -611,14 +611,14 @@ namespace OracleProfiler.Dialog
 
         /// <summary>
         /// Each comma part must parse as an integer from -31 to 31, otherwise ArgumentException.
-        /// Duplicates are dropped, first-seen order is kept and p is rewritten. Example: "5, 1,5"
+        /// Duplicates are dropped, first-seen order is kept and giorni is rewritten. Example: "5, 1,5"
         /// becomes "5,1". An empty string fails the parse and throws.
         /// </summary>
-        private void AssertDay(ref string p)
+        private void AssertDay(ref string giorni)
         {
             List<int> lstVal = new List<int>();
             int valore = 0;
-            String[] contenuto = p.Split(',');
+            String[] contenuto = giorni.Split(',');
             foreach (string s in contenuto)
             {
                 if (!Int32.TryParse(s,out valore))
@@ -635,7 +635,7 @@ namespace OracleProfiler.Dialog
                 }
             }
             int[] fin = lstVal.ToArray();
-            p = String.Join(",", fin);
+            giorni = String.Join(",", fin);
 
         }
 
@@ -710,9 +710,9 @@ namespace OracleProfiler.Dialog
             return ret;
         }
 
-        private string AddInterval(string ret, decimal p)
+        private string AddInterval(string ret, decimal intervallo)
         {
-            return AddElement(ret, KEY_INTERVAL, p.ToString());
+            return AddElement(ret, KEY_INTERVAL, intervallo.ToString());
         }
 
 
@@ -724,14 +724,14 @@ namespace OracleProfiler.Dialog
         #endregion
 
         #region
-        private void ImpostaRepeatInterval(string _repeatInterval)
+        private void ImpostaRepeatInterval(string repeatInterval)
         {
             try
             {
                 Dictionary<string, string> itv = new Dictionary<string, string>();
                 // Empty parts from ";;" or a trailing ";" are skipped. A null string throws here,
                 // and the catch sends it to CUSTOM.
-                string[] parts = _repeatInterval.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = repeatInterval.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 String key = String.Empty;
                 String val = String.Empty;
                 foreach (string p in parts)
@@ -750,12 +750,12 @@ namespace OracleProfiler.Dialog
                     // text.
                     if (!SetRepeatInterval(freq, itv))
                     {
-                        SetFreqCUSTOM(_repeatInterval);
+                        SetFreqCUSTOM(repeatInterval);
                     }
                 }
                 else
                 {
-                    SetFreqCUSTOM(_repeatInterval);
+                    SetFreqCUSTOM(repeatInterval);
                 }
 
             }
@@ -763,7 +763,7 @@ namespace OracleProfiler.Dialog
             {
                 // Any exception while reading, including one from setting controls, leaves the
                 // original text on the CUSTOM tab.
-                SetFreqCUSTOM(_repeatInterval);
+                SetFreqCUSTOM(repeatInterval);
             }
         }
 
@@ -1236,9 +1236,9 @@ namespace OracleProfiler.Dialog
             return presente;
         }
 
-        private void SetFreqCUSTOM(string _repeatInterval)
+        private void SetFreqCUSTOM(string repeatInterval)
         {
-            txtRepeat.Text = _repeatInterval;
+            txtRepeat.Text = repeatInterval;
             SetFreq(KEY_CUSTOM);
         }
 
@@ -1265,11 +1265,11 @@ namespace OracleProfiler.Dialog
             }
         }
 
-        private static bool GetCoppia(string a, ref string key, ref string val)
+        private static bool GetCoppia(string parte, ref string key, ref string val)
         {
             key = String.Empty;
             val = String.Empty;
-            string[] parts = a.Split(new char[] { '=' });
+            string[] parts = parte.Split(new char[] { '=' });
             if (parts.Length > 0)
             {
                 key = parts[0].Trim().ToUpper();
