@@ -67,7 +67,6 @@ namespace OracleProfiler
             }
 
             string formato = f.FormatoSelezionato;
-            string formatodesc = f.FormatoDesc;
             string filename = f.Filename;
             f = null;
             string st = string.Empty;
@@ -76,7 +75,7 @@ namespace OracleProfiler
             {
                 // No content is produced for this format, so the file is written empty and the
                 // clipboard is left as it is.
-                case "XSLX":
+                case "XLSX":
                     break;
                 case "CSV":
                     st = e.GetCSVFormat();

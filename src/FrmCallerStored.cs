@@ -12,19 +12,19 @@ namespace OracleProfiler
     /// </summary>
     internal class FrmCallerStored : System.Windows.Forms.Form
     {
-        #region CostanteCostanti
+        #region Costanti
 
         private const string TITLE = "Stored Procedure Client";
 
         #endregion
 
-        #region GlobaDati Variabili
+        #region VariabiliGlobali
 
         private System.Data.DataSet dsExec;
 
         #endregion
 
-        #region ComponenteCostruttore
+        #region Componenti
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer Contenitore;

@@ -20,7 +20,7 @@ namespace OracleProfiler
         /// comment removal set it to null, and export and print then report nothing to save or
         /// print.
         /// </summary>
-        private DataSet ret = null;
+        private DataSet dsExec = null;
         private string _DataSource = string.Empty;
         private string _Username = string.Empty;
         private string _Password = string.Empty;
@@ -99,7 +99,7 @@ namespace OracleProfiler
                 // thread until it returns.
                 status.Refresh();
                 System.Threading.Thread.Sleep(500);
-                ret = null;
+                dsExec = null;
                 string bloccoCmd = this.GetBloccoSQL();
 
                 if (bloccoCmd.Trim().Length > 0)
@@ -117,9 +117,8 @@ namespace OracleProfiler
                         case Parser.TipoQuery.DDL:
                         case Parser.TipoQuery.Script:
                         case Parser.TipoQuery.Sconosciuta:
-                            ret = DAL.Esegui(this.DataSource, this.Username, this.Password, bloccoCmd);
-                            bool p = true;
-                            if (DAL.Valid(ret, p))
+                            dsExec = DAL.Esegui(this.DataSource, this.Username, this.Password, bloccoCmd);
+                            if (DAL.Valid(dsExec, true))
                             {
                                 if (splitContainer1.Panel2Collapsed)
                                 {
@@ -127,7 +126,7 @@ namespace OracleProfiler
                                 }
                                 // Only the first table is shown, even if the command returned
                                 // more.
-                                grigliaDati.DataSource = ret.Tables[0];
+                                grigliaDati.DataSource = dsExec.Tables[0];
                                 lblstatus.Text = String.Format("Records: {0}", grigliaDati.Rows.Count);
                             }
                             else
@@ -175,15 +174,14 @@ namespace OracleProfiler
             try
             {
                 // Null result, no tables, or an empty first table all count as nothing to export.
-                if (ret == null || ret.Tables == null || ret.Tables.Count < 1 || ret.Tables[0].Rows.Count == 0)
+                if (dsExec == null || dsExec.Tables == null || dsExec.Tables.Count < 1 || dsExec.Tables[0].Rows.Count == 0)
                 {
                     throw new ApplicationException("Nothing to save.");
                 }
-                DataTable dt = ret.Tables[0];
+                DataTable dt = dsExec.Tables[0];
 
 
-                bool i = ExportManager.Export(dt);
-                if (i)
+                if (ExportManager.Export(dt))
                 {
                     MessageBox.Show("Export completes successfully.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -204,11 +202,11 @@ namespace OracleProfiler
 
             try
             {
-                if (ret == null || ret.Tables == null || ret.Tables.Count < 1 || ret.Tables[0].Rows.Count == 0)
+                if (dsExec == null || dsExec.Tables == null || dsExec.Tables.Count < 1 || dsExec.Tables[0].Rows.Count == 0)
                 {
                     throw new ApplicationException("Nothing to print.");
                 }
-                DataTable dt = ret.Tables[0];
+                DataTable dt = dsExec.Tables[0];
                 PrinterHelper ph = new PrinterHelper(dt);
 
                 // The print dialog and the preview share one document, so printer settings picked
@@ -244,11 +242,11 @@ namespace OracleProfiler
         {
             try
             {
-                if (ret == null || ret.Tables == null || ret.Tables.Count < 1 || ret.Tables[0].Rows.Count == 0)
+                if (dsExec == null || dsExec.Tables == null || dsExec.Tables.Count < 1 || dsExec.Tables[0].Rows.Count == 0)
                 {
                     throw new ApplicationException("Nothing to print.");
                 }
-                DataTable dt = ret.Tables[0];
+                DataTable dt = dsExec.Tables[0];
                 PrinterHelper ph = new PrinterHelper(dt);
 
                 this.PreviewDialog.Document = ph.Document;
@@ -281,7 +279,7 @@ namespace OracleProfiler
             try
             {
 
-                this.ret = null;
+                this.dsExec = null;
                 string Block = this.txtSQL.SelectedText;
                 if (Block.Length == 0)
                 {
@@ -312,7 +310,7 @@ namespace OracleProfiler
 
         private void toolRemCom_Click(object sender, EventArgs e)
         {
-            ret = null;
+            dsExec = null;
             string Block = this.txtSQL.SelectedText;
             if (Block.Length == 0)
             {

@@ -154,8 +154,8 @@ namespace OracleProfiler
             string valore = defValore;
             // The whole store is read on every lookup, so loading one window's options reads it
             // five times or more.
-            Dictionary<string, string> x = StorageHelper.GetValues(NOME_FILE);
-            if (x.ContainsKey(nome)) valore = x[nome];
+            Dictionary<string, string> valori = StorageHelper.GetValues(NOME_FILE);
+            if (valori.ContainsKey(nome)) valore = valori[nome];
             return valore;
         }
         #endregion

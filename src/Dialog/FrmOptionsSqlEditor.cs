@@ -40,7 +40,7 @@ namespace OracleProfiler.Dialog
                 string sRet = txtSize.Text;
                 try
                 {
-                    Single fRet = Single.Parse(sRet);
+                    Single.Parse(sRet);
                 }
                 catch
                 {

@@ -12,7 +12,7 @@ namespace OracleProfiler.Dialog
         /// <summary>
         /// Rilasciare le risorse in uso.
         /// </summary>
-        /// <param name="disposing">ute se le risorse gestite devono essere eliminate, false in caso contrario.</param>
+        /// <param name="disposing">true se le risorse gestite devono essere eliminate, false in caso contrario.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -47,7 +47,7 @@ namespace OracleProfiler.Dialog
             this.lstItems.Name = "lstItems";
             this.lstItems.Size = new System.Drawing.Size(293, 173);
             this.lstItems.TabIndex = 0;
-            this.lstItems.DoubleClick += new System.EventHandler(this.lstLogin_DoubleClick);
+            this.lstItems.DoubleClick += new System.EventHandler(this.lstItems_DoubleClick);
             // 
             // mnListBox
             // 

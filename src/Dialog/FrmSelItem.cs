@@ -42,23 +42,23 @@ namespace OracleProfiler.Dialog
             try
             {
                 ListBox objLst = this.lstItems;
-                Int32 ixx = objLst.SelectedIndex;
-                if (ixx >= 0)
+                Int32 indice = objLst.SelectedIndex;
+                if (indice >= 0)
                 {
                     // Read before RemoveAt, which changes the selection.
                     InfoItem objInfo = (InfoItem)objLst.SelectedItem;
-                    objLst.Items.RemoveAt(ixx);
+                    objLst.Items.RemoveAt(indice);
                     // Selects the entry above the removed one, or the new first entry; removing
                     // index 0 of three selects the former index 1.
-                    ixx--;
-                    if (ixx < 0)
+                    indice--;
+                    if (indice < 0)
                     {
-                        ixx = 0;
+                        indice = 0;
                     }
                     // An emptied list has no index 0 to select.
                     if (objLst.Items.Count > 0)
                     {
-                        objLst.SelectedIndex = ixx;
+                        objLst.SelectedIndex = indice;
                     }
                     if (onDeleteItem != null)
                     {
@@ -88,7 +88,7 @@ namespace OracleProfiler.Dialog
         {
 
         }
-        private void lstLogin_DoubleClick(object sender, EventArgs e)
+        private void lstItems_DoubleClick(object sender, EventArgs e)
         {
             if (CheckSetSelezione())
             {
@@ -114,8 +114,8 @@ namespace OracleProfiler.Dialog
         private Boolean CheckSetSelezione()
         {
             Boolean blnRet = false;
-            Int32 ii = lstItems.SelectedIndex;
-            if (ii == -1)
+            Int32 indice = lstItems.SelectedIndex;
+            if (indice == -1)
             {
                 try
                 {

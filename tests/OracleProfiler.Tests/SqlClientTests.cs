@@ -113,7 +113,7 @@ namespace OracleProfiler.Tests
             FrmSqlClient frm = Apri(db);
             Editor(frm).Text = "select ID, NOME from PROVA order by ID";
             Clicca(frm, "toolEsegui_Click");
-            DataTable tb = Campo<DataSet>(frm, "ret").Tables[0];
+            DataTable tb = Campo<DataSet>(frm, "dsExec").Tables[0];
             string csv = "ID;NOME\r\n1;uno\r\n2;due\r\n3;\"tre;\"\"3\"\"\"\r\n4;\"a\nb\"\r\n";
             // UTF-16, which a reader tells by its byte-order mark
             Assert.Equal(csv, File.ReadAllText(Esporta(tb, "CSV", "r.csv")));
@@ -240,7 +240,7 @@ namespace OracleProfiler.Tests
             Editor(frm).Text = "select ID, NOME from PROVA where ID > 3 order by ID";
             Clicca(frm, "toolEsegui_Click");
             // come mnPrintToPrinter_Click quando il dialogo di stampa torna OK sulla stampante PDF di CUPS
-            PrinterHelper ph = new PrinterHelper(Campo<DataSet>(frm, "ret").Tables[0]);
+            PrinterHelper ph = new PrinterHelper(Campo<DataSet>(frm, "dsExec").Tables[0]);
             string cartella = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Directory.CreateDirectory(cartella);
             string[] prima = Directory.GetFiles(cartella, "*.pdf");
