@@ -203,7 +203,7 @@ namespace OracleProfiler
             Char c = '\0';
             string word = string.Empty;
             string word_prec = string.Empty;
-            int fineSubquery = 0;
+            int posFine = 0;
             if (sql != null && sql.Trim().Length > 0)
             {
                 sql = sql.Trim();
@@ -260,11 +260,11 @@ namespace OracleProfiler
                                 }
                               
                                 // Cerca la fine della stringa
-                                fineSubquery = FineStringa(sql, i);
-                                if (fineSubquery != -1)
+                                posFine = FineStringa(sql, i);
+                                if (posFine != -1)
                                 {
-                                    ret += sql.Substring(i, fineSubquery - i + 1);
-                                    i = fineSubquery;
+                                    ret += sql.Substring(i, posFine - i + 1);
+                                    i = posFine;
                                     // Le stringhe non le analizzo e non aggiungo nulla alla stringa trovata;
                                 }
                                 else
@@ -279,8 +279,7 @@ namespace OracleProfiler
                             #region apri parentesi
                             {// Riconosce una sub_query o una funzione            
                                 // Segnala che è finita una parola (se c'era)
-                                Char finePar ='\0';
-                                finePar = ')';
+                                Char finePar = ')';
                                 if (PushParola(ref ret, ref word, ref word_prec))
                                 {
                                     ret = ret.TrimEnd(new char[] { SPACE });
@@ -288,12 +287,12 @@ namespace OracleProfiler
                                 }
                                
                                 // Cerco la fine della subquery
-                                fineSubquery = GetSubContenuto(sql, i, c, finePar);
+                                posFine = GetSubContenuto(sql, i, c, finePar);
                                 string ss = null;
                                 Parser p2 = null;
-                                if (fineSubquery != -1)
+                                if (posFine != -1)
                                 {// Riconosco una sub_query
-                                    ss = sql.Substring(i, fineSubquery - i + 1);
+                                    ss = sql.Substring(i, posFine - i + 1);
                                     if (ss.Length > 2)
                                     {
                                         //Tolgo il primo e l'ultimo carattere.
@@ -319,7 +318,7 @@ namespace OracleProfiler
                                             }
                                         }
                                         // Aggiorno la lettura
-                                        i = fineSubquery;
+                                        i = posFine;
                                         p2 = null;
                                     }
                                     else
@@ -348,11 +347,11 @@ namespace OracleProfiler
                                 }
 
                                 // Cerca la fine della stringa
-                                fineSubquery = GetSubContenuto(sql, i, c,c);
-                                if (fineSubquery != -1)
+                                posFine = GetSubContenuto(sql, i, c,c);
+                                if (posFine != -1)
                                 {
-                                    ret += sql.Substring(i, fineSubquery - i + 1);
-                                    i = fineSubquery;
+                                    ret += sql.Substring(i, posFine - i + 1);
+                                    i = posFine;
                                     // Le stringhe non le analizzo e non aggiungo nulla alla stringa trovata;
                                 }
                                 else
@@ -394,11 +393,11 @@ namespace OracleProfiler
                                 // Riconosco il commento
                                 if (i + 1 < lung && sql[i + 1] == c)
                                 {
-                                    int t = sql.Substring(i + 1).IndexOf('\r');
-                                    if (t != -1)
+                                    int fineRiga = sql.Substring(i + 1).IndexOf('\r');
+                                    if (fineRiga != -1)
                                     {
-                                        ret += sql.Substring(i, t + 1);
-                                        i += t;
+                                        ret += sql.Substring(i, fineRiga + 1);
+                                        i += fineRiga;
                                     }
                                     else
                                     {
@@ -428,11 +427,11 @@ namespace OracleProfiler
                                 // Riconosco il commento
                                 if (i + 1 < lung && sql[i + 1] == '*')
                                 {
-                                    fineSubquery = FineCommento(sql, i + 1, '*', '/');
-                                    if (fineSubquery != -1)
+                                    posFine = FineCommento(sql, i + 1, '*', '/');
+                                    if (posFine != -1)
                                     {
-                                        ret += sql.Substring(i, fineSubquery - i + 1);
-                                        i = fineSubquery;
+                                        ret += sql.Substring(i, posFine - i + 1);
+                                        i = posFine;
                                     }
                                     else
                                     {
@@ -525,7 +524,7 @@ namespace OracleProfiler
                         r += sql[i];
                     }
                 }
-                else if (IsReturn(sql[i]) || sql[i] == '\t')
+                else if (IsReturn(sql[i]) || sql[i] == TAB)
                 {
                     r = r.TrimEnd(new char[]{SPACE});
                     r += SPACE;
@@ -555,7 +554,7 @@ namespace OracleProfiler
             if (testo.Length > 0)
             {
                 Char lC = testo[testo.Length - 1];
-                ret = !IsReturn(lC) && lC != '\t';
+                ret = !IsReturn(lC) && lC != TAB;
             }
             return ret;
         }
@@ -567,15 +566,15 @@ namespace OracleProfiler
         /// <returns>Vero se avviene il push.</returns>
         private bool PushParola(ref string ret, ref string word, ref string word_prec)
         {
-            bool ret1 = false;
+            bool eseguito = false;
             if (word.Length > 0)
             {
                 ret = ElaboraParola(word, ret, word_prec);
                 word_prec = word;
                 word = string.Empty;
-                ret1 = true;
+                eseguito = true;
             }
-            return ret1;
+            return eseguito;
         }
 
         private string ElaboraParola(string word, string ret, string word_prec)
@@ -757,7 +756,7 @@ namespace OracleProfiler
         {
             int ret = -1;
             int lung = contenuto.Length;
-            Char ch ;
+            Char delimitatore ;
             Char c = '\0';
             Char succ = '\0';
             #region Controlli sui parametri
@@ -767,20 +766,20 @@ namespace OracleProfiler
                     "successiva alla lunghezza del contenuto.");
             }
             #endregion
-            ch = contenuto[posInizio];
+            delimitatore = contenuto[posInizio];
             bool mangia = false;
             for (int i = posInizio + 1; i < contenuto.Length; i++)
             {
                 if (!mangia)
                 {
                     c = contenuto[i];
-                    if (c == ch)
+                    if (c == delimitatore)
                     {
                         // Guardo se e' una stringa vuota ''
                         if (i + 1 < contenuto.Length)
                         {
                             succ = contenuto[i + 1];
-                            if (succ == ch)
+                            if (succ == delimitatore)
                             {
                                 mangia = true;
                                 continue;

@@ -74,22 +74,22 @@ namespace OracleProfiler.MyControl
                 if (isTypeIntero(tipo))
                 {
                     //tipo intero
-                    int? vInt = CheckTypeIntero(value);
+                    CheckTypeIntero(value);
                 }
                 else if (isTypeTimeSpan(tipo))
                 {
                     //intervallo in secondi
-                    int? vInt = CheckTypeIntero(value);
+                    CheckTypeIntero(value);
                 }
                 else if (isTypeNumeroReale(tipo))
                 {
                     //tipo reale
-                    double? vDou = CheckTypeNumeroReale(value);
+                    CheckTypeNumeroReale(value);
                 }
                 else if (isTypeData(tipo))
                 {
                     //tipo data
-                    DateTime? vDate = CheckTypeData(value);
+                    CheckTypeData(value);
                 }
             }
             catch (Exception err)
@@ -443,22 +443,22 @@ namespace OracleProfiler.MyControl
         /// <summary>
         /// Cells are read by column Name. A DBNull cell converts to "".
         /// </summary>
-        private void GetParamRow(ref string nome, ref string tipo, ref string direz, ref string value, int x)
+        private void GetParamRow(ref string nome, ref string tipo, ref string direz, ref string value, int riga)
         {
-            nome = GridParam.Rows[x].Cells[ARGUMENT_NAME.Name].Value.ToString();
-            tipo = GridParam.Rows[x].Cells[DATA_TYPE.Name].Value.ToString();
-            direz = GridParam.Rows[x].Cells[IN_OUT.Name].Value.ToString();
-            value = GridParam.Rows[x].Cells[VALUE.Name].Value.ToString();
+            nome = GridParam.Rows[riga].Cells[ARGUMENT_NAME.Name].Value.ToString();
+            tipo = GridParam.Rows[riga].Cells[DATA_TYPE.Name].Value.ToString();
+            direz = GridParam.Rows[riga].Cells[IN_OUT.Name].Value.ToString();
+            value = GridParam.Rows[riga].Cells[VALUE.Name].Value.ToString();
         }
-        private void GetParamRow(ref string nome, ref string tipo, ref string direz, ref string value, ref string pos, int x)
+        private void GetParamRow(ref string nome, ref string tipo, ref string direz, ref string value, ref string pos, int riga)
         {
-            nome = GridParam.Rows[x].Cells[ARGUMENT_NAME.Name].Value.ToString();
-            tipo = GridParam.Rows[x].Cells[DATA_TYPE.Name].Value.ToString();
-            direz = GridParam.Rows[x].Cells[IN_OUT.Name].Value.ToString();
-            value = GridParam.Rows[x].Cells[VALUE.Name].Value.ToString();
+            nome = GridParam.Rows[riga].Cells[ARGUMENT_NAME.Name].Value.ToString();
+            tipo = GridParam.Rows[riga].Cells[DATA_TYPE.Name].Value.ToString();
+            direz = GridParam.Rows[riga].Cells[IN_OUT.Name].Value.ToString();
+            value = GridParam.Rows[riga].Cells[VALUE.Name].Value.ToString();
             // POSITION is not a grid column. It is read from the bound row, so DataSource must
             // yield DataRowView items with a POSITION column.
-            pos = ((DataRowView)GridParam.Rows[x].DataBoundItem).Row["POSITION"].ToString();
+            pos = ((DataRowView)GridParam.Rows[riga].DataBoundItem).Row["POSITION"].ToString();
         }
         #endregion
         #region Error

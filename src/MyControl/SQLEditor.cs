@@ -160,7 +160,7 @@ namespace OracleProfiler.MyControl
             this.mnCopyRTF.Name = "mnCopyRTF";
             this.mnCopyRTF.Size = new System.Drawing.Size(167, 22);
             this.mnCopyRTF.Text = "Copy as RTF";
-            this.mnCopyRTF.Click += new System.EventHandler(this.mcCopyRTF_Click);
+            this.mnCopyRTF.Click += new System.EventHandler(this.mnCopyRTF_Click);
             // 
             // mnCut
             // 
@@ -805,7 +805,7 @@ namespace OracleProfiler.MyControl
         /// <summary>
         /// Evento menu Copy come RTF
         /// </summary>
-        private void mcCopyRTF_Click(object sender, EventArgs e)
+        private void mnCopyRTF_Click(object sender, EventArgs e)
         {
             var text = this.editor.Rtf;
             if (text.Length > 0)
@@ -1028,18 +1028,18 @@ namespace OracleProfiler.MyControl
             try
             {
                 var text = this.editor.Text;
-                PrinterHelper style = new PrinterHelper(text);
+                PrinterHelper ph = new PrinterHelper(text);
 
                 try
                 {
                     // A failure setting the title does not stop printing.
-                    style.TitlePagina = this.NomeFileLoad;
+                    ph.TitlePagina = this.NomeFileLoad;
                 }
                 catch
                 {
                     // Nulla, non blocco nulla
                 }
-                PreviewDialog.Document = style.Document;
+                PreviewDialog.Document = ph.Document;
                 this.SetPrintDialog.Document = PreviewDialog.Document;
                 this.SetPrintDialog.AllowCurrentPage = false;
                 this.SetPrintDialog.AllowPrintToFile = false;
@@ -1070,18 +1070,18 @@ namespace OracleProfiler.MyControl
             try
             {
                 var text = this.editor.Text;
-                PrinterHelper style = new PrinterHelper(text);
+                PrinterHelper ph = new PrinterHelper(text);
 
                 try
                 {
-                    style.TitlePagina = NomeFileLoad;
+                    ph.TitlePagina = NomeFileLoad;
                 }
                 catch
                 {
                     // Nulla, non blocco nulla
                 }
 
-                this.SetPrintDialog.Document = style.Document;
+                this.SetPrintDialog.Document = ph.Document;
                 this.SetPrintDialog.AllowCurrentPage = false;
                 this.SetPrintDialog.AllowPrintToFile = false;
                 this.SetPrintDialog.AllowSelection = false;
@@ -1182,9 +1182,9 @@ namespace OracleProfiler.MyControl
         /// <summary>
         /// Setta la posizione del cursore
         /// </summary>
-        public void SetPosCar(int x)
+        public void SetPosCar(int pos)
         {
-            editor.SelectionStart = x;
+            editor.SelectionStart = pos;
             editor.SelectionLength = 0;
         }
         #endregion
@@ -1268,7 +1268,7 @@ namespace OracleProfiler.MyControl
                 }
 
                 var LenTxt = text_completo.Length;
-                var SeloPos = editor.SelectionStart;
+                var PosSelezione = editor.SelectionStart;
                 var PosScroll = NativeClass.GetPosScroll(editor);
                 var stringPart = false;
                 string ParolaCorrente = string.Empty;
@@ -1292,12 +1292,12 @@ namespace OracleProfiler.MyControl
                         // LF, and on parentheses and quotes. Commas and semicolons stay in the
                         // token, which is why KEYS lists forms such as "END;" and "COMMIT;".
                         // Inside a string only a quote ends the token, so spaces are kept.
-                        var word = text_completo[i];
+                        var c = text_completo[i];
 
                         // A "--" comment runs up to the next '\n', which stays uncoloured and is
                         // then skipped by the i++ below. For "x --ab\ny" the comment starts at 2,
                         // the scan stops at i = 6 and positions 2..5 are coloured.
-                        if (!stringPart && word == '-' && i < LenTxt - 1 && text_completo[i + 1] == '-')
+                        if (!stringPart && c == '-' && i < LenTxt - 1 && text_completo[i + 1] == '-')
                         {
                             // The word collected so far ends where the comment starts, so it is
                             // coloured now. Clearing it keeps comment text out of the next
@@ -1311,16 +1311,16 @@ namespace OracleProfiler.MyControl
                             editor.SelectionStart = i;
 
                             // Cerco il fine linea
-                            while (word != '\n' && ++i < LenTxt)
+                            while (c != '\n' && ++i < LenTxt)
                             {
-                                word = text_completo[i];
+                                c = text_completo[i];
                             }
 
                             // Tutto il testo compreso in questo range fa parte del commento
                             editor.SelectionLength = i - editor.SelectionStart;
                             editor.SelectionColor = CommentColor;
                         }
-                        else if (!stringPart && word == '/' && i < LenTxt - 1 && text_completo[i + 1] == '*')
+                        else if (!stringPart && c == '/' && i < LenTxt - 1 && text_completo[i + 1] == '*')
                         {
                             if (ParolaCorrente.Length > 0)
                             {
@@ -1333,9 +1333,9 @@ namespace OracleProfiler.MyControl
                             // Cerco il fine commento
                             while (!haFineCommento && ++i < LenTxt)
                             {
-                                word = text_completo[i];
+                                c = text_completo[i];
                                 // Trovato fine commento
-                                if (word == '*' && i < LenTxt - 1 && text_completo[i + 1] == '/')
+                                if (c == '*' && i < LenTxt - 1 && text_completo[i + 1] == '/')
                                 {
                                     // Salto e esco
                                     i += 2;
@@ -1350,8 +1350,8 @@ namespace OracleProfiler.MyControl
                             // character.
                             continue;
                         }
-                        else if ((word <= ' ' || word == '(' || word == ')' || word == '\'')
-                            && !stringPart || word == '\'' && stringPart == true)
+                        else if ((c <= ' ' || c == '(' || c == ')' || c == '\'')
+                            && !stringPart || c == '\'' && stringPart == true)
                         {
                             // Eseguo keyword
                             if (ParolaCorrente.Length > 0)
@@ -1364,7 +1364,7 @@ namespace OracleProfiler.MyControl
                             // coloured, because the flushed token spans only the text between
                             // them; in "'ab'" that is positions 1..2. A doubled quote toggles
                             // twice, leaving an empty token between.
-                            if (word == '\'')
+                            if (c == '\'')
                             {
                                 stringPart = !stringPart;
                             }
@@ -1372,7 +1372,7 @@ namespace OracleProfiler.MyControl
                         else
                         {
                             // Accodo
-                            ParolaCorrente += word;
+                            ParolaCorrente += c;
                         }
                         i++;
                     }
@@ -1391,7 +1391,7 @@ namespace OracleProfiler.MyControl
                 }
 
                 ParolaCorrente = string.Empty;
-                editor.SelectionStart = SeloPos;
+                editor.SelectionStart = PosSelezione;
                 editor.SelectionLength = 0;
                 NativeClass.SetPosScroll(editor, PosScroll);
                 editor.Visible = true;
@@ -1497,18 +1497,18 @@ namespace OracleProfiler.MyControl
             if (contenuto.Length > 0)
             {
                 var eseguiReplace = false;
-                var test = contenuto.IndexOf('\n');
+                var posLF = contenuto.IndexOf('\n');
                 // Only the first '\n' is examined. If it already follows '\r', the text is copied
                 // as it is; otherwise every '\n' becomes "\r\n", so "a\nb" is copied as "a\r\nb".
-                if (test > 0)
+                if (posLF > 0)
                 {
-                    if (contenuto[test - 1] != '\r')
+                    if (contenuto[posLF - 1] != '\r')
                     {
                         // Certifico che i fineriga siano corretti (\r \n)
                         eseguiReplace = true;
                     }
                 }
-                else if (test == 0)
+                else if (posLF == 0)
                 {
                     // Primo carattere è \n
                     eseguiReplace = true;
